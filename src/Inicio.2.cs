@@ -1,21 +1,17 @@
 using Microsoft.Web.WebView2.Core;
 using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net.Http;
-using System.Runtime.InteropServices.JavaScript;
 using System.Text.Json;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using System.Xml.XPath;
-using LanraTo.EditorXU;
-using LanraTo.File;
 using LanraTo.HTML;
-using LanraTo.Messages;
-using LanraTo.Services;
 using static LanraTo.Login;
 using TextBox = System.Windows.Forms.TextBox;
 
@@ -349,6 +345,7 @@ namespace LanraTo
 
         private void Inicio_FormClosing(object sender, FormClosingEventArgs e)
         {
+            StopServer();
             // The program is closed through Login only when a Login owns this form.
             if (this.Owner is Login login)
             {
@@ -479,9 +476,12 @@ namespace LanraTo
 
         private async void SistemaArchivoLocal_WebMessageReceived(object sender, CoreWebView2WebMessageReceivedEventArgs e)
         {
-            // Exact codes are checked before prefixes. The order of the prefix checks decides
-            // which handler gets a message that could match more than one.
+            // The page posts {evento, valor} as JSON text. The numeric codes are checked as they
+            // come.
             string mensaje = e.TryGetWebMessageAsString();
+            JObject datos = mensaje.StartsWith("{") ? JObject.Parse(mensaje) : new JObject();
+            string evento = (string)datos["evento"];
+            JToken valor = datos["valor"];
 
             if (mensaje.Equals("3571"))
             {
@@ -489,7 +489,7 @@ namespace LanraTo
             }
             else
             {
-                if (mensaje.Equals("738527"))
+                if (evento == "go-backL")
                 {
 
                     ManejarIrAtrasLocal();
@@ -505,31 +505,29 @@ namespace LanraTo
                     }
                     else
                     {
-                        if (mensaje.StartsWith("Carpet:"))
+                        if (evento == "open-folderL")
                         {
-                            ManejarClicEnCarpetaLocal(mensaje.Split(':')[1]);
+                            ManejarClicEnCarpetaLocal((string)valor);
                         }
                         else
                         {
-                            if (mensaje.StartsWith("rename:"))
+                            if (evento == "renameL")
                             {
-                                // The fields are split on ':', so each field must not contain a
-                                // colon, or the later fields shift. The first field is passed as
-                                // rutaY.
-                                ManejarRenombrarCarpeta(mensaje.Split(':')[1], mensaje.Split(':')[2], mensaje.Split(':')[3]);
+                                // valor holds {ruta, oldValue, newValue}; ruta is passed as rutaY.
+                                ManejarRenombrarCarpeta((string)valor["ruta"], (string)valor["oldValue"], (string)valor["newValue"]);
                             }
                             else
                             {
-                                if (mensaje.StartsWith("DEL:"))
+                                if (evento == "borraItem")
                                 {
-                                    // Only the third ':'-separated field is used, and the second
-                                    // is skipped.
-                                    ManegarClickParaBorrarElementoAssetsLocal(mensaje.Split(':')[2]);
+                                    // valor is the name of the item held down.
+                                    ManegarClickParaBorrarElementoAssetsLocal((string)valor);
                                 }
                                 else
                                 {
-                                    // Any message that no branch above matched is passed on whole.
-                                    ManegarClickParaQuitarSeleccionElementoAssetsLocal(mensaje);
+                                    // Any message that no branch above matched (quitaSeleccion)
+                                    // passes its valor on.
+                                    ManegarClickParaQuitarSeleccionElementoAssetsLocal((string)valor ?? "");
                                 }
                             }
                         }
@@ -541,8 +539,11 @@ namespace LanraTo
         private async void SIstemaArchivos_WebMessageReceived(object sender, CoreWebView2WebMessageReceivedEventArgs e)
         {
             string mensaje = e.TryGetWebMessageAsString();
+            // The page posts {evento, valor} as JSON text.
+            JObject datos = mensaje.StartsWith("{") ? JObject.Parse(mensaje) : new JObject();
+            string evento = (string)datos["evento"];
 
-            if (mensaje.Equals("3571"))
+            if (mensaje.Equals("3571") || (evento == "rename" && await _login.RenombrarCarpetaAsync(ruta, (string)datos["valor"]["oldValue"], (string)datos["valor"]["newValue"])))
             {
                 Microsoft.Web.WebView2.Core.CoreWebView2 _coreWebView = SIstemaArchivos.CoreWebView2;
                 string html = await GetHerramientasSistemaDeArchivos(ruta);
@@ -550,9 +551,13 @@ namespace LanraTo
             }
             else
             {
-                if (mensaje.StartsWith("Carpet:"))
+                if (evento == "open-folder")
                 {
-                    ManejarClicEnCarpeta(mensaje.Split(':')[1]);
+                    ManejarClicEnCarpeta((string)datos["valor"]);
+                }
+                else if (evento == "go-back")
+                {
+                    ManejarIrAtras();
                 }
             }
         }

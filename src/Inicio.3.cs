@@ -1,12 +1,10 @@
 using Microsoft.Web.WebView2.Core;
 using Microsoft.Web.WebView2.WinForms;
 using System.Text.Json;
-using ProjectManager;
+using static LanraTo.ProjectManager;
 using File = System.IO.File;
-using LanraTo.Utilidades;
 using LanraTo.Properties;
 using LanraTo.HTML;
-using LanraTo.VentanasDialogo;
 namespace LanraTo
 {
     public partial class Inicio : Form

@@ -187,7 +187,6 @@ namespace LanraTo
 
 <!--Click largo para actibar el borrado de carpeta o archivo-->
 <script>
-    /*
     const contenedorObjetos = document.getElementById('contenedorObjetos');
     let timer; // Temporizador para detectar click largo
     const tiempoClickLargo = 1000; // Tiempo en milisegundos para un click largo
@@ -246,7 +245,7 @@ namespace LanraTo
             enviarEvento(""quitaSeleccion"", """");
         }}
 
-    }});*/
+    }});
 
 </script>
 

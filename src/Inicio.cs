@@ -16,17 +16,14 @@ using Newtonsoft.Json;
 using Renci.SshNet;
 using System.Runtime.InteropServices.ComTypes;
 using LanraTo.HTML;
-using ReadWriteFile;
 using System.Linq;
 using System.IO.Compression;
-using XU.Game;
 using System.IO.Ports;
 using Newtonsoft.Json.Linq;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Configuration;
 using SharpDX.XInput;
-using LanraTo.Patter;
-using LanraTo.File;
 using System.Management;
 using System.Drawing;
 using System.Windows.Forms.Design;
@@ -147,7 +144,7 @@ namespace LanraTo
         private XUSerial mySerial = null;
         private int p28;
         // Objecto biblioteca tienda
-        private OSLink oSLink = new OSLink("172.26.103.65", 22, "devuser", "<password>");
+        private OSLink oSLink = new OSLink(ConfigurationManager.AppSettings["SshHost"], int.Parse(ConfigurationManager.AppSettings["SshPort"]), ConfigurationManager.AppSettings["SshUser"], ConfigurationManager.AppSettings["SshPassword"]);
         //Server libreria    
         LibraryServer libraryServer;
         private bool isProcessing;
@@ -407,6 +404,7 @@ namespace LanraTo
             }
             // Suscribirse al evento WebMessageReceived
             webView22.CoreWebView2.WebMessageReceived += WebView22_WebMessageReceived;
+            await InitializeTools();
         }
         // ************************************************
         // ***** EVENTO PARA CAPTURAR MOVER UN ARCHIVO ****

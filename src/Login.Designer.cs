@@ -111,7 +111,9 @@ namespace LanraTo
             // 
             textBox5.Location = new Point(20, 33);
             textBox5.Name = "textBox5";
+#if NETCOREAPP
             textBox5.PlaceholderText = "EMail";
+#endif
             textBox5.Size = new Size(419, 27);
             textBox5.TabIndex = 3;
             textBox5.Text = "user@mail.example";
@@ -144,7 +146,9 @@ namespace LanraTo
             textBox6.Location = new Point(20, 75);
             textBox6.Name = "textBox6";
             textBox6.PasswordChar = '*';
+#if NETCOREAPP
             textBox6.PlaceholderText = "Password";
+#endif
             textBox6.Size = new Size(419, 27);
             textBox6.TabIndex = 4;
             textBox6.Text = "YOUR_PASSWORD";
@@ -154,7 +158,9 @@ namespace LanraTo
             textBox4.Location = new Point(20, 118);
             textBox4.Name = "textBox4";
             textBox4.PasswordChar = '*';
+#if NETCOREAPP
             textBox4.PlaceholderText = "Repeat Password";
+#endif
             textBox4.Size = new Size(419, 27);
             textBox4.TabIndex = 9;
             // 
@@ -239,7 +245,9 @@ namespace LanraTo
             textBox2.Font = new Font("Segoe UI", 10.8F, FontStyle.Regular, GraphicsUnit.Point, 0);
             textBox2.Location = new Point(20, 13);
             textBox2.Name = "textBox2";
+#if NETCOREAPP
             textBox2.PlaceholderText = "EMail";
+#endif
             textBox2.Size = new Size(419, 31);
             textBox2.TabIndex = 3;
             // 
@@ -249,7 +257,9 @@ namespace LanraTo
             textBox3.Location = new Point(20, 59);
             textBox3.Name = "textBox3";
             textBox3.PasswordChar = '*';
+#if NETCOREAPP
             textBox3.PlaceholderText = "Password";
+#endif
             textBox3.Size = new Size(419, 31);
             textBox3.TabIndex = 4;
             // 

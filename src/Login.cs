@@ -1,3 +1,4 @@
+using System.Configuration;
 using System.Globalization;
 using Newtonsoft.Json.Linq;
 
@@ -54,6 +55,7 @@ namespace LanraTo
                                 Cursor.Current = Cursors.WaitCursor;
                                 CheckLicense(userData.LicenseStart, userData.LicenseEnd);
                                 licencia = userData.Licence;
+                                oracle = new Oracle(userId, licencia);
                                 await iniciaSistema(true, licencia, userId, userData.License, userData.Nombre + " " + userData.Apellidos, userData.Organizacion);
                             }
                         }
@@ -351,7 +353,7 @@ namespace LanraTo
         {
             try
             {
-                string url = $"https://firestore.googleapis.com/v1/projects/YOUR_PROJECT_ID/databases/(default)/documents/USERS/{usuarioID}/PROYECTS/{idProyect}";
+                string url = $"{ConfigurationManager.AppSettings["FirestoreUrl"]}/USERS/{usuarioID}/PROYECTS/{idProyect}";
 
                 HttpRequestMessage requestMessage = new HttpRequestMessage(HttpMethod.Delete, url);
                 requestMessage.Headers.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", tokenID);

@@ -1034,7 +1034,7 @@ namespace LanraTo
 
                         // The free name is worked out before the user is asked, so the extra
                         // requests are made even when the user chooses to overwrite.
-                        DialogResult result = MessageBoxAlert.Show("The file '" + nombreArchivo + extensionArchivo + "' already exists. Do you want to overwrite it?", "Existing file");
+                        DialogResult result = CustomMessageBox.Show("The file '" + nombreArchivo + extensionArchivo + "' already exists. Do you want to overwrite it?", "Existing file", "Yes", "No");
 
 
                         if (result == DialogResult.Yes)

@@ -15,7 +15,6 @@ using MessageBoxButtons = System.Windows.Forms.MessageBoxButtons;
 using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 using ProgressBar = System.Windows.Forms.ProgressBar;
 using Path = System.IO.Path;
-using LanraTo.Data;
 using System.Numerics;
 
 
@@ -29,7 +28,9 @@ namespace LanraTo
             // Must run before any window is created, or WinForms throws.
             Application.SetCompatibleTextRenderingDefault(false);
             // Scales by the system DPI read at startup.
+#if NETCOREAPP
             Application.SetHighDpiMode(HighDpiMode.SystemAware);
+#endif
         }
     }
 }

@@ -23,5 +23,17 @@ namespace LanraTo
             }
             return null;
         }
+
+        /// <summary>
+        /// Stops handling the tree page's messages, so the web view can be handed to the next
+        /// project.
+        /// </summary>
+        public void Dispose()
+        {
+            if (webView2.CoreWebView2 != null)
+            {
+                webView2.CoreWebView2.WebMessageReceived -= mensajeRecibido;
+            }
+        }
     }
 }

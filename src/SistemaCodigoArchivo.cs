@@ -18,6 +18,7 @@ namespace LanraTo
         private WebView2 webView2;
         private string rutaArchivoProyecto;
         private string escena;
+        private EventHandler<CoreWebView2WebMessageReceivedEventArgs> mensajeRecibido;
 
         private const string IconosExtras = @"
 <svg class='icon icon-tabler icon-tabler-eye-off' xmlns='http://www.w3.org/2000/svg' width='1em' height='1em' viewBox='0 0 24 24' stroke-width='2' stroke='currentColor' fill='none' stroke-linecap='round' stroke-linejoin='round' style='width: 10%;color: var(--bs-body-bg);'>
@@ -61,7 +62,7 @@ namespace LanraTo
             webView2.NavigateToString(htmlContent);
             // Each message from the page arrives as serialized JSON. It is expected to carry an
             // "action" and a "ruta".
-            webView2.CoreWebView2.WebMessageReceived += (sender, args) =>
+            webView2.CoreWebView2.WebMessageReceived += mensajeRecibido = (sender, args) =>
             {
                 string jsonMessage = args.WebMessageAsJson;
                ActualizarXml(jsonMessage);

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using System.Runtime.InteropServices.JavaScript;
 using System.Reflection.Emit;
 using Microsoft.Web.WebView2.WinForms;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement;

@@ -1,5 +1,4 @@
 using System.IO.Compression;
-using LanraTo.Language;
 
 namespace LanraTo.HTML
 {

@@ -1,10 +1,10 @@
 using System;
+using System.Configuration;
 using System.Text.Encodings.Web;
 using System.Text.Json;
 using System.Text.Json.Serialization;
 using System.Windows.Forms;
 using LanraTo;
-using LanraTo.Services;
 using LanraTo.Storage;
 
 namespace LanraTo.Storage
@@ -24,7 +24,7 @@ namespace LanraTo.Storage
             // Setting Source only after the core is ready ensures navigation runs on an
             // initialized browser.
             await webView21.EnsureCoreWebView2Async();
-            webView21.Source = new Uri("http://192.168.56.1:8000/");
+            webView21.Source = new Uri(ConfigurationManager.AppSettings["StoreUrl"]);
         }
 
     }

@@ -1,0 +1,10 @@
+namespace LanraTo
+{
+    /// <summary>
+    /// Has only an empty constructor and holds no state.
+    /// </summary>
+    class JSBridge
+    {
+        public JSBridge() { }
+    }
+}
