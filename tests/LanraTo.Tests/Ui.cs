@@ -1,0 +1,176 @@
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using Microsoft.Web.WebView2.WinForms;
+
+namespace LanraTo.Tests
+{
+    /// <summary>
+    /// Runs a test on its own thread with a WinForms message loop, as the program runs, and
+    /// answers the dialogs it opens: message boxes are recorded in Messages and answered with
+    /// Answer, file dialogs get NextFile, CustomMessageBox gets Answer.
+    /// </summary>
+    public static class Ui
+    {
+        public static readonly List<string> Messages = new List<string>();
+        public static DialogResult Answer = DialogResult.Yes;
+        public static string NextFile;
+
+        public static void Run(Func<Task> body, int seconds = 90)
+        {
+            Exception error = null;
+            bool done = false;
+            Messages.Clear();
+            Answer = DialogResult.Yes;
+            var thread = new Thread(() =>
+            {
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                var watcher = Watch();
+                SynchronizationContext.Current.Post(async _ =>
+                {
+                    try { await body(); }
+                    catch (Exception ex) { error = ex; }
+                    done = true;
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                    {
+                        form.Dispose();
+                    }
+                    Application.ExitThread();
+                }, null);
+                // Application.Exit (Quit, the login's X) ends the loop: keep pumping until the test ends.
+                while (!done)
+                {
+                    Application.Run();
+                }
+                watcher.Dispose();
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            if (!thread.Join(seconds * 1000))
+            {
+                throw new TimeoutException("The test did not end in " + seconds + " s; messages: " + string.Join(" / ", Messages));
+            }
+            if (error != null)
+            {
+                ExceptionDispatchInfo.Capture(error).Throw();
+            }
+        }
+
+        /// <summary>Answers, on this thread, the dialogs that open from now on.</summary>
+        public static System.Windows.Forms.Timer Watch()
+        {
+            var watcher = new System.Windows.Forms.Timer { Interval = 100 };
+            watcher.Tick += (s, e) => AnswerDialogs();
+            watcher.Start();
+            return watcher;
+        }
+
+        private static void AnswerDialogs()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+            {
+                if (form.Tag as string == "answered")
+                {
+                    continue;
+                }
+                string type = form.GetType().FullName;
+                if (type.EndsWith("MessageBoxForm"))
+                {
+                    form.Tag = "answered";
+                    Messages.Add(Field<string>(form, "msgbox_text"));
+                    form.DialogResult = Answer;
+                }
+                else if (type.EndsWith("DialogForm") && NextFile != null)
+                {
+                    form.Tag = "answered";
+                    form.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = NextFile;
+                    Button accept = form.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save");
+                    form.BeginInvoke(new Action(accept.PerformClick));
+                }
+                else if (form is CustomMessageBox)
+                {
+                    form.Tag = "answered";
+                    Messages.Add(form.Controls.OfType<Label>().First().Text);
+                    Button button = form.Controls.OfType<Button>().First(b => b.DialogResult == Answer);
+                    form.BeginInvoke(new Action(button.PerformClick));
+                }
+            }
+        }
+
+        /// <summary>Lets the message loop run until the condition holds.</summary>
+        public static async Task Until(Func<bool> condition, string what, int seconds = 20)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!condition())
+            {
+                if (DateTime.Now > end)
+                {
+                    throw new TimeoutException("Waited in vain for: " + what + "; messages: " + string.Join(" / ", Messages));
+                }
+                await Task.Delay(50);
+            }
+        }
+
+        public static Task UntilMessage(string text) => Until(() => Messages.Contains(text), "the message " + text);
+
+        public static T Field<T>(object target, string name)
+        {
+            return (T)FindField(target.GetType(), name).GetValue(target);
+        }
+
+        public static void SetField(object target, string name, object value)
+        {
+            FindField(target.GetType(), name).SetValue(target, value);
+        }
+
+        private static FieldInfo FindField(Type type, string name, bool required = true)
+        {
+            for (; type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public);
+                if (field != null)
+                {
+                    return field;
+                }
+            }
+            return required ? throw new MissingFieldException(name) : (FieldInfo)null;
+        }
+
+        public static object Call(object target, string name, params object[] args)
+        {
+            Type type = target as Type ?? target.GetType();
+            MethodInfo method = type.GetMethods(BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public)
+                .First(m => m.Name == name && m.GetParameters().Length == args.Length);
+            try
+            {
+                return method.Invoke(target is Type ? null : target, args);
+            }
+            catch (TargetInvocationException ex)
+            {
+                ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
+                throw;
+            }
+        }
+
+        /// <summary>Raises Click on the control held in the form's field, as a user's click does.</summary>
+        public static void Click(object form, string control)
+        {
+            object item = FindField(form.GetType(), control, false)?.GetValue(form) ?? ((Control)form).Controls.Find(control, true).First();
+            if (item is ToolStripItem menu)
+            {
+                menu.PerformClick();
+            }
+            else
+            {
+                Call(item, "OnClick", EventArgs.Empty);
+            }
+        }
+
+        /// <summary>What the page in the web view would post, as JSON.</summary>
+        public static void Post(object form, string webView, string json)
+        {
+            Field<WebView2>(form, webView).CoreWebView2.PostWebMessageFromPage(json);
+        }
+
+        public static string Page(object form, string webView) => Field<WebView2>(form, webView).CoreWebView2.DocumentText;
+    }
+}
