@@ -409,9 +409,11 @@ xuSocket.onmessage = (e) => {{ if (e.data === 'reload') location.reload(); }};
             }
         }
 
+        // Abre la carpeta Assets del proyecto en el explorador local.
         private void openDirectoryToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            AbrirEnSistema(rutaAssetsLocal);
+            rutaAssets = rutaAssetsLocal ?? "";
+            panel21_Click(sender, e);
         }
 
         private void shareProjectToolStripMenuItem_Click(object sender, EventArgs e)
@@ -441,15 +443,9 @@ xuSocket.onmessage = (e) => {{ if (e.data === 'reload') location.reload(); }};
 
         private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            AbrirEnSistema("https://studio-portal.example/docs/index.html");
-        }
-
-        // Opens a folder or an address with what the system uses for it.
-        private void AbrirEnSistema(string destino)
-        {
             try
             {
-                Process.Start(new ProcessStartInfo { FileName = destino, UseShellExecute = true });
+                Process.Start(new ProcessStartInfo { FileName = "https://studio-portal.example/docs/index.html", UseShellExecute = true });
             }
             catch (Exception ex)
             {
@@ -518,7 +514,7 @@ xuSocket.onmessage = (e) => {{ if (e.data === 'reload') location.reload(); }};
 
         private void panel18_Click(object sender, EventArgs e)
         {
-            AbrirEnSistema(rutaAssetsLocal);
+            openDirectoryToolStripMenuItem_Click(sender, e);
         }
 
         private void panel4_Click(object sender, EventArgs e)

@@ -15,37 +15,30 @@ namespace LanraTo.Tests
         public static DialogResult Answer = DialogResult.Yes;
         public static string NextFile;
 
+        private static SynchronizationContext ui;
+
+        /// <summary>
+        /// Runs the test on the one UI thread that every test shares (WinForms under Mono keeps to
+        /// one), and closes the windows it left open.
+        /// </summary>
         public static void Run(Func<Task> body, int seconds = 90)
         {
-            Exception error = null;
-            bool done = false;
             Messages.Clear();
             Answer = DialogResult.Yes;
-            var thread = new Thread(() =>
+            NextFile = null;
+            Exception error = null;
+            var done = new ManualResetEventSlim();
+            Context().Post(async _ =>
             {
-                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-                var watcher = Watch();
-                SynchronizationContext.Current.Post(async _ =>
+                try { await body(); }
+                catch (Exception ex) { error = ex; }
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
                 {
-                    try { await body(); }
-                    catch (Exception ex) { error = ex; }
-                    done = true;
-                    foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
-                    {
-                        form.Dispose();
-                    }
-                    Application.ExitThread();
-                }, null);
-                // Application.Exit (Quit, the login's X) ends the loop: keep pumping until the test ends.
-                while (!done)
-                {
-                    Application.Run();
+                    form.Dispose();
                 }
-                watcher.Dispose();
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            if (!thread.Join(seconds * 1000))
+                done.Set();
+            }, null);
+            if (!done.Wait(seconds * 1000))
             {
                 throw new TimeoutException("The test did not end in " + seconds + " s; messages: " + string.Join(" / ", Messages));
             }
@@ -53,6 +46,30 @@ namespace LanraTo.Tests
             {
                 ExceptionDispatchInfo.Capture(error).Throw();
             }
+        }
+
+        private static SynchronizationContext Context()
+        {
+            if (ui == null)
+            {
+                var ready = new ManualResetEventSlim();
+                var thread = new Thread(() =>
+                {
+                    ui = new WindowsFormsSynchronizationContext();
+                    SynchronizationContext.SetSynchronizationContext(ui);
+                    Watch();
+                    ready.Set();
+                    // Application.Exit (Quit, the login's X) ends the loop: start it again.
+                    while (true)
+                    {
+                        Application.Run();
+                    }
+                }) { IsBackground = true };
+                thread.SetApartmentState(ApartmentState.STA);
+                thread.Start();
+                ready.Wait();
+            }
+            return ui;
         }
 
         /// <summary>Answers, on this thread, the dialogs that open from now on.</summary>
@@ -163,6 +180,36 @@ namespace LanraTo.Tests
             {
                 Call(item, "OnClick", EventArgs.Empty);
             }
+        }
+
+        /// <summary>
+        /// Runs accion where each address has a stand-in opener (Mono first tries an address to
+        /// open as a program under the current folder) and gives the addresses the program asked
+        /// the system to open.
+        /// </summary>
+        public static async Task<List<string>> Abiertas(Action accion, params string[] direcciones)
+        {
+            string carpeta = Path.Combine(Path.GetTempPath(), "lanrato-open-" + Guid.NewGuid().ToString("N"));
+            string registro = Path.Combine(carpeta, "abiertas.txt");
+            foreach (string direccion in direcciones)
+            {
+                string abridor = Path.Combine(carpeta, direccion.Replace("://", ":/"));
+                Directory.CreateDirectory(Path.GetDirectoryName(abridor));
+                File.WriteAllText(abridor, "#!/bin/sh\necho \"$0\" >> '" + registro + "'\n");
+                System.Diagnostics.Process.Start("chmod", "+x '" + abridor + "'").WaitForExit();
+            }
+            string antes = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = carpeta;
+            try
+            {
+                accion();
+                await Until(() => File.Exists(registro) && File.ReadAllLines(registro).Length == direcciones.Length, "the addresses to open");
+            }
+            finally
+            {
+                Environment.CurrentDirectory = antes;
+            }
+            return File.ReadAllLines(registro).Select(l => l.Substring(carpeta.Length + 1)).ToList();
         }
 
         /// <summary>What the page in the web view would post, as JSON.</summary>
