@@ -22,12 +22,15 @@ namespace LanraTo.Tests
         public static async Task<Login> Entrar(string email, string password = Password, bool terminos = true)
         {
             Login login = new Login("HK-TEST");
-            login.Show();
             Ui.Field<TextBox>(login, "textBox2").Text = email;
             Ui.Field<TextBox>(login, "textBox3").Text = password;
             Ui.Field<CheckBox>(login, "checkBox1").Checked = terminos;
             Ui.Click(login, "button1");
             await Ui.Until(() => Ui.Field<Button>(login, "button1").Enabled && Ui.Messages.Count > 0, "the log-in to end");
+            // Shown once its message box is gone: under Xvfb, Mono's Hide of a window shown before
+            // a message box (iniciaSistema hides the log-in) can wait forever for the X server.
+            login.Show();
+            await Task.Delay(300);
             return login;
         }
 
@@ -39,7 +42,7 @@ namespace LanraTo.Tests
             Inicio inicio = new Inicio(login, "licence", Ui.Field<string>(login, "usuarioID"), "2", "Ana Tester", "Acme Studio");
             await inicio.CargaTodo();
             inicio.Show(login);
-            await Ui.Until(() => Ui.Page(inicio, "SistemaArchivoLocal") != null, "the window to load");
+            await Ui.Until(() => Ui.Page(inicio, "CodeCraft") != null, "the window to load");
             return inicio;
         }
 

@@ -15,61 +15,62 @@ namespace LanraTo.Tests
         public static DialogResult Answer = DialogResult.Yes;
         public static string NextFile;
 
-        private static SynchronizationContext ui;
-
         /// <summary>
-        /// Runs the test on the one UI thread that every test shares (WinForms under Mono keeps to
-        /// one), and closes the windows it left open.
+        /// Runs the test in an application domain of its own (WinForms under Mono keeps global
+        /// state, and Application.Exit, which closing the main window calls, spoils it), on a UI
+        /// thread with a message loop, and closes the windows it left open. The body must capture
+        /// nothing: it is rebuilt in the new domain.
         /// </summary>
         public static void Run(Func<Task> body, int seconds = 90)
         {
-            Messages.Clear();
-            Answer = DialogResult.Yes;
-            NextFile = null;
-            Exception error = null;
-            var done = new ManualResetEventSlim();
-            Context().Post(async _ =>
-            {
-                try { await body(); }
-                catch (Exception ex) { error = ex; }
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
-                {
-                    form.Dispose();
-                }
-                done.Set();
-            }, null);
-            if (!done.Wait(seconds * 1000))
-            {
-                throw new TimeoutException("The test did not end in " + seconds + " s; messages: " + string.Join(" / ", Messages));
-            }
+            AppDomain domain = AppDomain.CreateDomain("test", null, AppDomain.CurrentDomain.SetupInformation);
+            var runner = (Runner)domain.CreateInstanceAndUnwrap(typeof(Runner).Assembly.FullName, typeof(Runner).FullName);
+            string error = runner.Run(body.Method.DeclaringType.AssemblyQualifiedName, body.Method.Name, seconds);
             if (error != null)
             {
-                ExceptionDispatchInfo.Capture(error).Throw();
+                throw new Xunit.Sdk.XunitException(error);
             }
         }
 
-        private static SynchronizationContext Context()
+        private class Runner : MarshalByRefObject
         {
-            if (ui == null)
+            public string Run(string type, string method, int seconds)
             {
-                var ready = new ManualResetEventSlim();
+                Type closure = Type.GetType(type);
+                object target = closure.GetField("<>9", BindingFlags.Static | BindingFlags.Public)?.GetValue(null) ?? Activator.CreateInstance(closure, true);
+                var body = (Func<Task>)Delegate.CreateDelegate(typeof(Func<Task>), target, method);
+                Exception error = null;
+                var done = new ManualResetEventSlim();
                 var thread = new Thread(() =>
                 {
-                    ui = new WindowsFormsSynchronizationContext();
-                    SynchronizationContext.SetSynchronizationContext(ui);
+                    SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
                     Watch();
-                    ready.Set();
+                    SynchronizationContext.Current.Post(async _ =>
+                    {
+                        try { await body(); }
+                        catch (Exception ex) { error = ex; }
+                        foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                        {
+                            form.Close();
+                            form.Dispose();
+                        }
+                        done.Set();
+                        Application.ExitThread();
+                    }, null);
                     // Application.Exit (Quit, the login's X) ends the loop: start it again.
-                    while (true)
+                    while (!done.IsSet)
                     {
                         Application.Run();
                     }
                 }) { IsBackground = true };
                 thread.SetApartmentState(ApartmentState.STA);
                 thread.Start();
-                ready.Wait();
+                if (!done.Wait(seconds * 1000))
+                {
+                    return "The test did not end in " + seconds + " s; messages: " + string.Join(" / ", Messages);
+                }
+                return error?.ToString();
             }
-            return ui;
         }
 
         /// <summary>Answers, on this thread, the dialogs that open from now on.</summary>
