@@ -114,6 +114,32 @@ namespace LanraTo.Tests
             }
         }
 
+        /// <summary>
+        /// Runs pasos from the message loop, so they can act in a modal window that the next step
+        /// opens; on a failure the modal windows are closed, so that step returns.
+        /// </summary>
+        public static Task Luego(Func<Task> pasos)
+        {
+            var hecho = new TaskCompletionSource<bool>();
+            SynchronizationContext.Current.Post(async _ =>
+            {
+                try
+                {
+                    await pasos();
+                    hecho.SetResult(true);
+                }
+                catch (Exception ex)
+                {
+                    foreach (Form modal in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                    {
+                        modal.Close();
+                    }
+                    hecho.SetException(ex);
+                }
+            }, null);
+            return hecho.Task;
+        }
+
         /// <summary>Lets the message loop run until the condition holds.</summary>
         public static async Task Until(Func<bool> condition, string what, int seconds = 20)
         {
