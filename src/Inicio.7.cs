@@ -356,7 +356,8 @@ xuSocket.onmessage = (e) => {{ if (e.data === 'reload') location.reload(); }};
         {
             RUTA_MANAGER = rutaXml;
             nombreProyecto = Path.GetFileNameWithoutExtension(rutaXml);
-            rutaAssetsLocal = Path.Combine(Path.GetDirectoryName(rutaXml), nombreProyecto, "Assets") + "\\";
+            // Written with '\\' as the local browser builds and reads its paths.
+            rutaAssetsLocal = Path.GetDirectoryName(rutaXml) + "\\" + nombreProyecto + "\\Assets\\";
             rutaAssets = rutaAssetsLocal;
             ArchivoSeleccionadoRuta = null;
             projectManager = new ProjectManager(rutaXml);

@@ -43,7 +43,7 @@ namespace LanraTo.Tests
                 Assert.Equal("Scene1", escenas.Text);
                 Assert.Contains("data-name='XUMain.js'", Ui.Page(inicio, "webView22"));
                 Assert.True(Ui.Field<Control>(inicio, "SistemaArchivoLocal").Visible);
-                Assert.Equal(Path.Combine(carpeta, "Alpha", "Assets") + "\\", Ui.Field<string>(inicio, "rutaAssets"));
+                Assert.Equal(carpeta + "\\Alpha\\Assets\\", Ui.Field<string>(inicio, "rutaAssets"));
                 Assert.Equal("Alpha", (await Ui.Field<Login>(inicio, "_login").ListarCarpetasProyectos()).Single().Name);
             });
         }

@@ -245,6 +245,12 @@ namespace LanraTo.Tests
             Field<WebView2>(form, webView).CoreWebView2.PostWebMessageFromPage(json);
         }
 
+        /// <summary>What the page would post as a string (JSON.stringify of its event).</summary>
+        public static void PostText(object form, string webView, object evento)
+        {
+            Post(form, webView, Newtonsoft.Json.JsonConvert.SerializeObject(Newtonsoft.Json.JsonConvert.SerializeObject(evento)));
+        }
+
         public static string Page(object form, string webView) => Field<WebView2>(form, webView).CoreWebView2.DocumentText;
     }
 }
