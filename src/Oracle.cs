@@ -315,8 +315,7 @@ namespace LanraTo
 
                 string settingsContent = await getSettingsResponse.Content.ReadAsStringAsync();
                 // With this strongly typed target, nested "archivos" values come back as JArray,
-                // not List<...>, so the 'as' cast below gives null and Add throws. The catch then
-                // returns false.
+                // so a new file is added to an existing scene as a JObject.
                 var settings = JsonConvert.DeserializeObject<Dictionary<string, List<Dictionary<string, object>>>>(settingsContent);
                 var escenas = settings["escenas"];
 
@@ -333,7 +332,7 @@ namespace LanraTo
                 if (escenaExistente != null)
                 {
                     // Si la escena ya existe, agregar el nuevo archivo a su lista
-                    (escenaExistente["archivos"] as List<Dictionary<string, object>>).Add(nuevoArchivo);
+                    ((JArray)escenaExistente["archivos"]).Add(JObject.FromObject(nuevoArchivo));
                 }
                 else
                 {
