@@ -933,7 +933,7 @@ namespace LanraTo
                     if (archivoExistente != null)
                     {
                         // Crear el duplicado
-                        var archivoDuplicado = new JObject(archivoExistente)
+                        var archivoDuplicado = new JObject((JObject)archivoExistente)
                 {
                     ["nombre"] = nuevoNombreArchivo + ".js"
                 };

@@ -30,6 +30,8 @@ def now():
 
 
 class Handler(BaseHTTPRequestHandler):
+    protocol_version = "HTTP/1.1"  # keeps connections open, as the clients expect
+
     def log_message(self, *args):
         pass
 
@@ -45,13 +47,14 @@ class Handler(BaseHTTPRequestHandler):
         self.reply(status, {"error": {"code": status, "message": message}})
 
     def body(self):
-        return self.rfile.read(int(self.headers.get("Content-Length") or 0))
+        return self.data
 
     def user(self):
         auth = self.headers.get("Authorization", "")
         return tokens.get(auth.split(" ", 1)[1]) if " " in auth else None
 
     def route(self, method):
+        self.data = self.rfile.read(int(self.headers.get("Content-Length") or 0))
         url = urlsplit(self.path)
         query = {k: v[0] for k, v in parse_qs(url.query, keep_blank_values=True).items()}
         path = url.path

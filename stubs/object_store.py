@@ -24,6 +24,8 @@ buckets = {}  # bucket -> {name -> bytes}
 
 
 class Handler(BaseHTTPRequestHandler):
+    protocol_version = "HTTP/1.1"  # keeps connections open, as the clients expect
+
     def log_message(self, *args):
         pass
 
@@ -36,6 +38,7 @@ class Handler(BaseHTTPRequestHandler):
         self.wfile.write(data)
 
     def route(self, method):
+        data = self.rfile.read(int(self.headers.get("Content-Length") or 0))
         url = urlsplit(self.path)
         match = re.match(r"^(?:/p/[^/]+)?/n/[^/]*/b/([^/]+)/o(?:/(.*))?$", url.path)
         if not match:
@@ -58,7 +61,7 @@ class Handler(BaseHTTPRequestHandler):
                         return self.reply(404, {"code": "ObjectNotFound", "message": "Source not found"})
                     store[name] = src_store[src_name]
                 else:
-                    store[name] = self.rfile.read(int(self.headers.get("Content-Length") or 0))
+                    store[name] = data
                 return self.reply(200)
             if name not in store:
                 return self.reply(404, {"code": "ObjectNotFound", "message": "Object not found"})

@@ -26,6 +26,7 @@ namespace LanraTo.Tests
             AppDomain domain = AppDomain.CreateDomain("test", null, AppDomain.CurrentDomain.SetupInformation);
             var runner = (Runner)domain.CreateInstanceAndUnwrap(typeof(Runner).Assembly.FullName, typeof(Runner).FullName);
             string error = runner.Run(body.Method.DeclaringType.AssemblyQualifiedName, body.Method.Name, seconds);
+            AppDomain.Unload(domain);
             if (error != null)
             {
                 throw new Xunit.Sdk.XunitException(error);
@@ -49,7 +50,8 @@ namespace LanraTo.Tests
                     {
                         try { await body(); }
                         catch (Exception ex) { error = ex; }
-                        foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                        // The last opened first: the main window closes (and stops its server) before the log-in.
+                        foreach (Form form in Application.OpenForms.Cast<Form>().Reverse().ToArray())
                         {
                             form.Close();
                             form.Dispose();
