@@ -80,8 +80,8 @@ namespace LanraTo
             string nombre = textNombre.Text;
             string carpeta = textCarpeta.Text;
             string rutaXml = Path.Combine(carpeta, nombre + ".xml");
-            new XDocument(new XElement("ProjectConfiguration", new XElement("Scenes"))).Save(rutaXml);
             Directory.CreateDirectory(Path.Combine(carpeta, nombre, "Assets"));
+            new XDocument(new XElement("ProjectConfiguration", new XElement("Scenes"))).Save(rutaXml);
             await new ProjectManager(rutaXml).AddClassToSceneWithState("Scene1", "XUMain.js", "Show");
             await inicio.RegistrarProyecto(nombre, carpeta);
             await CargarProyectos();
