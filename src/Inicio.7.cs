@@ -207,13 +207,14 @@ xuSocket.onmessage = (e) => {{ if (e.data === 'reload') location.reload(); }};
 ");
             if (projectManager != null && escena != "")
             {
-                string carpetaEscena = Path.Combine(Path.ChangeExtension(RUTA_MANAGER, null), escena);
+                string raiz = Path.ChangeExtension(RUTA_MANAGER, null);
+                string carpetaEscena = Path.Combine(raiz, escena);
                 foreach (ProjectManager.ClassInfo clase in projectManager.GetClassesBySceneShow(escena))
                 {
                     string archivo = Directory.Exists(carpetaEscena) ? Directory.GetFiles(carpetaEscena, clase.Name, SearchOption.AllDirectories).FirstOrDefault() : null;
                     if (archivo != null)
                     {
-                        string relativa = archivo.Substring(Path.ChangeExtension(RUTA_MANAGER, null).Length).Replace('\\', '/').TrimStart('/');
+                        string relativa = archivo.Substring(raiz.Length).Replace('\\', '/').TrimStart('/');
                         html.Append($"<script type=\"module\" src=\"/{string.Join("/", relativa.Split('/').Select(Uri.EscapeDataString))}\"></script>\n");
                     }
                 }
