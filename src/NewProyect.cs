@@ -92,7 +92,7 @@ namespace LanraTo
             if (listaProyectos.SelectedItem is ProjectData proyecto)
             {
                 await inicio.AbrirProyecto(Path.Combine(proyecto.Dir, proyecto.Name + ".xml"));
-                Hide();
+                DialogResult = DialogResult.OK;
             }
         }
 

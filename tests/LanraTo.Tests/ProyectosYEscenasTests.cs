@@ -45,6 +45,10 @@ namespace LanraTo.Tests
                 Assert.True(Ui.Field<Control>(inicio, "SistemaArchivoLocal").Visible);
                 Assert.Equal(carpeta + "\\Alpha\\Assets\\", Ui.Field<string>(inicio, "rutaAssets"));
                 Assert.Equal("Alpha", (await Ui.Field<Login>(inicio, "_login").ListarCarpetasProyectos()).Single().Name);
+                Assert.True(inicio.Enabled);
+                Task cerrada = Ui.Luego(() => { Application.OpenForms.OfType<NewScene>().Single().Close(); return Task.CompletedTask; });
+                Ui.Click(inicio, "openToolStripMenuItem");
+                await cerrada;
             });
         }
 

@@ -51,16 +51,19 @@ namespace LanraTo.Tests
         {
             string carpeta = Path.Combine(Path.GetTempPath(), "lanrato-" + Guid.NewGuid().ToString("N").Substring(0, 8));
             Directory.CreateDirectory(carpeta);
-            NewProyect workspace = Ui.Field<NewProyect>(inicio, "newProyect");
-            workspace.Show();
-            Ui.Field<TextBox>(workspace, "textNombre").Text = "Game";
-            Ui.Field<TextBox>(workspace, "textCarpeta").Text = carpeta;
-            Ui.Click(workspace, "crear");
-            ListBox lista = Ui.Field<ListBox>(workspace, "listaProyectos");
-            await Ui.Until(() => lista.Items.Count == 1, "the project in the list");
-            lista.SelectedIndex = 0;
-            Ui.Click(workspace, "abrir");
-            await Ui.Until(() => !workspace.Visible, "the project to open");
+            Task pasos = Ui.Luego(async () =>
+            {
+                NewProyect workspace = Application.OpenForms.OfType<NewProyect>().Single();
+                Ui.Field<TextBox>(workspace, "textNombre").Text = "Game";
+                Ui.Field<TextBox>(workspace, "textCarpeta").Text = carpeta;
+                Ui.Click(workspace, "crear");
+                ListBox lista = Ui.Field<ListBox>(workspace, "listaProyectos");
+                await Ui.Until(() => lista.Items.Count == 1, "the project in the list");
+                lista.SelectedIndex = 0;
+                Ui.Click(workspace, "abrir");
+            });
+            Ui.Click(inicio, "toolStripMenuItem1");
+            await pasos;
             return Path.Combine(carpeta, "Game.xml");
         }
 
