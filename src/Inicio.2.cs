@@ -267,7 +267,12 @@ namespace LanraTo
                 try
                 {
                     if (System.IO.File.Exists(oldPath) && !System.IO.File.Exists(newPath))
+                    {
                         System.IO.File.Move(oldPath, newPath);
+                        // Si el archivo renombrado es el seleccionado actualizamos la ruta
+                        if (string.Equals(ArchivoSeleccionadoRuta, oldPath, StringComparison.OrdinalIgnoreCase))
+                            ArchivoSeleccionadoRuta = newPath;
+                    }
                 }
                 catch (Exception ex)
                 {

@@ -267,7 +267,7 @@ namespace LanraTo
       name: ""find"",
       bindKey: { win: ""Ctrl-F"", mac: ""Command-F"" },
       exec: function(editor) {
-        editor.execCommand(""find"");
+        ace.config.loadModule(""ace/ext/searchbox"", function(module) { module.Search(editor); });
       }
     });
   </script>

@@ -89,10 +89,11 @@ namespace LanraTo
             webView2EditorJS.CoreWebView2.WebMessageReceived += WebView2EditorJS_WebMessageReceived;
         }
 
-        // The editor posts its whole text on every change; it is saved to the file being edited.
+        // The editor posts its whole text on every change; it is saved to the file being edited,
+        // while that file still exists (one deleted in the tree is not written back).
         private void WebView2EditorJS_WebMessageReceived(object sender, CoreWebView2WebMessageReceivedEventArgs e)
         {
-            if (!string.IsNullOrEmpty(ArchivoSeleccionadoRuta))
+            if (System.IO.File.Exists(ArchivoSeleccionadoRuta))
             {
                 System.IO.File.WriteAllText(ArchivoSeleccionadoRuta, e.TryGetWebMessageAsString());
             }

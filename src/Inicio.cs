@@ -596,6 +596,9 @@ namespace LanraTo
                 // An existing file at the destination is never overwritten.
                 if (System.IO.File.Exists(rutaNuevaClass))
                 {
+                    // A move inside the same folder lands here too: its new order is in the XML,
+                    // so the page reloads.
+                    await sistemaCodigoArchivo.recargaContenido(CB_listadoScenas.Text.ToString());
                     return;
                 }
                 string dirNueva = Path.GetDirectoryName(rutaNuevaClass);

@@ -63,6 +63,10 @@ namespace LanraTo.Tests
                 await Ui.Until(() => File.Exists(Path.Combine(escena, "NuevoArchivo.js")), "the file moved to the scene");
                 Assert.Equal(new[] { "NuevoArchivo.js", "XUMain.js" }, Escena(rutaXml).Element("Classes").Elements("Class").Select(c => c.Value));
                 Assert.False(Directory.Exists(Path.Combine(escena, "NuevaCarpeta")));
+                Ui.Post(inicio, "webView22", "{\"action\":\"updateFileLocation\",\"fileName\":\"XUMain.js\",\"newParent\":\"Scene1\",\"newIndex\":0}");
+                Func<string, int> fila = nombre => Ui.Page(inicio, "webView22").IndexOf("data-name='" + nombre + "'");
+                await Ui.Until(() => fila("XUMain.js") < fila("NuevoArchivo.js"), "the new order in the page");
+                Assert.Equal(new[] { "XUMain.js", "NuevoArchivo.js" }, Escena(rutaXml).Element("Classes").Elements("Class").Select(c => c.Value));
                 Ui.Post(inicio, "webView22", "{\"action\":\"updateFileLocation\",\"fileName\":\"XUMain.js\",\"newParent\":\"NuevaCarpeta\",\"newIndex\":-1}");
                 await Ui.Until(() => File.Exists(Path.Combine(escena, "NuevaCarpeta", "XUMain.js")), "the file moved into the folder");
                 Assert.Equal("XUMain.js", Escena(rutaXml).Descendants("Folder").Single().Element("Classes").Element("Class").Value);
@@ -102,6 +106,17 @@ namespace LanraTo.Tests
                 Ui.Click(inicio, "redoToolStripMenuItem");
                 Ui.Click(inicio, "undoHistoryToolStripMenuItem");
                 Assert.Equal(new[] { "editor.undo();", "editor.redo();", "editor.execCommand('find');" }, scripts.Skip(1));
+
+                // The file being edited keeps taking the edits once renamed, and none after it is deleted.
+                string renombrado = Path.Combine(Path.GetDirectoryName(archivo), "Main.js");
+                Ui.Post(inicio, "webView22", "{\"action\":\"renameElement\",\"elementType\":\"file\",\"oldName\":\"XUMain.js\",\"newName\":\"Main.js\",\"parentChain\":[\"Scene1\"],\"parentFolderName\":\"Scene1\"}");
+                Ui.Post(inicio, "webView2EditorJS", "\"let a = 1;\"");
+                Assert.Equal("let a = 1;", File.ReadAllText(renombrado));
+                Assert.False(File.Exists(archivo));
+                Ui.Post(inicio, "webView22", "{\"action\":\"cerrarArchivo\",\"ruta\":\"Scene1/Main.js\"}");
+                await Ui.Until(() => !File.Exists(renombrado), "the file deleted");
+                Ui.Post(inicio, "webView2EditorJS", "\"let b = 2;\"");
+                Assert.False(File.Exists(renombrado));
             });
         }
     }
