@@ -599,11 +599,10 @@ namespace LanraTo
                 if (System.IO.File.Exists(oldPath))
                 {
                     // Taken names get a counter before the extension, starting at 0. For example,
-                    // "foto.png" becomes "foto(0).png", then "foto(1).png". A target equal to the
-                    // current name also counts as taken.
+                    // "foto.png" becomes "foto(0).png", then "foto(1).png".
                     string uniqueFile = newPath;
                     int counter = 0;
-                    while (System.IO.File.Exists(uniqueFile))
+                    while (uniqueFile != oldPath && System.IO.File.Exists(uniqueFile))
                     {
                         string name = Path.GetFileNameWithoutExtension(newValue);
                         string ext = Path.GetExtension(newValue);
@@ -618,7 +617,7 @@ namespace LanraTo
                     // "Texturas(0)".
                     string uniqueFolder = newPath;
                     int counter = 0;
-                    while (Directory.Exists(uniqueFolder))
+                    while (uniqueFolder != oldPath && Directory.Exists(uniqueFolder))
                     {
                         string parent = Path.GetDirectoryName(newPath);
                         uniqueFolder = Path.Combine(parent, $"{newValue}({counter++})");

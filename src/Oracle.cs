@@ -1412,8 +1412,6 @@ namespace LanraTo
                 // Parsear el JSON para obtener la lista de objetos y eliminarlos uno por uno
                 var objectList = ParseObjectList(listResponseContent);
 
-                // With ParseObjectList returning an empty list, this branch is taken on every
-                // successful listing and the method returns true without deleting anything.
                 if (objectList.Count == 0)
                 {
                     // No hay objetos que eliminar, externamente se interpreta como éxito
@@ -1447,8 +1445,9 @@ namespace LanraTo
                     string statusCode = deleteFolderResponse.StatusCode.ToString();
                 }
 
-                // Verificar si hay objetos restantes bajo la carpeta después de intentar eliminar
-                listResponse = await httpClient.SendAsync(listRequest);
+                // Verificar si hay objetos restantes bajo la carpeta después de intentar eliminar,
+                // con una petición nueva: la ya enviada no puede enviarse otra vez
+                listResponse = await httpClient.GetAsync(listRequest.RequestUri);
                 listResponseContent = await listResponse.Content.ReadAsStringAsync();
                 objectList = ParseObjectList(listResponseContent);
 
@@ -1468,12 +1467,11 @@ namespace LanraTo
         }
 
         /// <summary>
-        /// Always returns an empty list whatever the response holds, so callers that rely on it see
-        /// no objects.
+        /// Returns the object names of a listing: {"objects":[{"name":...}, ...]}.
         /// </summary>
         private List<string> ParseObjectList(string responseContent)
         {
-            return new List<string>();
+            return JObject.Parse(responseContent)["objects"]?.Select(o => (string)o["name"]).ToList() ?? new List<string>();
         }
 
         private async Task<bool> CopyObjectAsync(string sourceObjectName, string destinationObjectName)

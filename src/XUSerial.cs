@@ -107,8 +107,8 @@ namespace LanraTo
 
             Console.WriteLine("Datos recibidos desde " + port.PortName + ": " + data);
 
-            // Lanzar el evento externo
-            OnDataReceived?.Invoke(this, e);
+            // Lanzar el evento externo, con el puerto como sender
+            OnDataReceived?.Invoke(port, e);
         }
 
         // Método para enviar datos a un puerto conectado

@@ -40,6 +40,9 @@ namespace LanraTo.Tests
                 await Muestra(inicio, "New Folder (1)");
                 Assert.True(Directory.Exists(Path.Combine(assets, "New Folder")) && Directory.Exists(Path.Combine(assets, "New Folder (1)")));
 
+                // An item renamed to its own name keeps it.
+                Ui.PostText(inicio, "SistemaArchivoLocal", new { evento = "renameL", valor = new { ruta = "Assets > ", oldValue = "foto.png", newValue = "foto.png" } });
+                Ui.PostText(inicio, "SistemaArchivoLocal", new { evento = "renameL", valor = new { ruta = "Assets > ", oldValue = "Tex", newValue = "Tex" } });
                 Ui.PostText(inicio, "SistemaArchivoLocal", new { evento = "renameL", valor = new { ruta = "Assets > ", oldValue = "foto.png", newValue = "photo.png" } });
                 await Muestra(inicio, "photo.png");
                 Ui.PostText(inicio, "SistemaArchivoLocal", new { evento = "renameL", valor = new { ruta = "Assets > ", oldValue = "nuevo.txt", newValue = "photo.png" } });

@@ -150,6 +150,10 @@ namespace LanraTo.Tests
                 Assert.True(await oracle.CrearCarpetaAsync("Juego", "Models"), "CrearCarpetaAsync(Juego, Models)");
                 Assert.Equal(new[] { "Models (1)|True", "Models|True", "settings.json|False" },
                     (await oracle.ListarObjetosEnRutaAsync("Juego")).Select(o => o.Nombre + "|" + o.EsCarpeta).OrderBy(n => n, StringComparer.Ordinal));
+                (await new HttpClient().PutAsync(par + usuario + "/Juego/Models/tree.fbx", new StringContent("model"))).EnsureSuccessStatusCode();
+                Assert.True(await oracle.DeleteFolderAsync(usuario + "/Juego/Models"), "DeleteFolderAsync(Juego/Models)");
+                Assert.Equal(new[] { "Models (1)|True", "settings.json|False" },
+                    (await oracle.ListarObjetosEnRutaAsync("Juego")).Select(o => o.Nombre + "|" + o.EsCarpeta).OrderBy(n => n, StringComparer.Ordinal));
 
                 Assert.False(await oracle.CreateFolderAsync(), "CreateFolderAsync()");
                 await Ui.UntilMessage("Your license for LanraTo has expired. Please renew your subscription to continue using the service");

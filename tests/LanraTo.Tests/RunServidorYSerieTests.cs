@@ -1,6 +1,8 @@
 using System.Configuration;
 using System.IO.Ports;
 using System.Net.WebSockets;
+using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Text;
 using LanraTo.HTML;
 
@@ -8,6 +10,19 @@ namespace LanraTo.Tests
 {
     public class RunServidorYSerieTests
     {
+        [DllImport("libc")]
+        private static extern int ioctl(int fd, int peticion, ref byte dato);
+
+        // Puts a byte in the port's input, as the device would send it (TIOCSTI).
+        private static void Llega(string puerto)
+        {
+            using (var tty = new FileStream(puerto, FileMode.Open, FileAccess.ReadWrite))
+            {
+                byte dato = (byte)'x';
+                Assert.Equal(0, ioctl(tty.SafeFileHandle.DangerousGetHandle().ToInt32(), 0x5412, ref dato));
+            }
+        }
+
         [Fact]
         public void Run_screens_the_file_runs_accepted_code_on_the_SSH_host_and_shows_its_output()
         {
@@ -63,7 +78,7 @@ namespace LanraTo.Tests
         }
 
         [Fact]
-        public void Start_connects_to_the_first_serial_port_when_there_is_one()
+        public void Start_connects_to_the_first_serial_port_when_there_is_one_and_takes_its_data()
         {
             Ui.Run(async () =>
             {
@@ -79,6 +94,13 @@ namespace LanraTo.Tests
                     Assert.Equal(puertos[0], conectados.Keys.Single());
                     Assert.True(conectados[puertos[0]].IsOpen);
                     Assert.Equal(9600, conectados[puertos[0]].BaudRate);
+                    // A datum reaches the program's handler, which reads the port again: under Mono
+                    // a read of an empty port waits for the next datum, which comes a moment later.
+                    Llega(puertos[0]);
+                    Task siguiente = Task.Delay(300).ContinueWith(_ => Llega(puertos[0]));
+                    var datos = (SerialDataReceivedEventArgs)Activator.CreateInstance(typeof(SerialDataReceivedEventArgs), BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { SerialData.Chars }, null);
+                    Ui.Call(Ui.Field<XUSerial>(inicio, "mySerial"), "SerialPort_DataReceived", conectados[puertos[0]], datos);
+                    await siguiente;
                 }
             });
         }
