@@ -216,7 +216,10 @@ namespace LanraTo
                 {
                     // The directory is moved only when the source exists and the target does not.
                     if (Directory.Exists(oldPath) && !Directory.Exists(newPath))
+                    {
                         Directory.Move(oldPath, newPath);
+                        CarpetaRenombrada(oldPath, newPath);
+                    }
                 }
                 catch (Exception ex)
                 {
@@ -288,6 +291,14 @@ namespace LanraTo
             // Reached only for "folder" and "file". Every early return leaves the file on disk
             // untouched.
             doc.Save(xmlFilePath);
+        }
+
+        // Si el archivo seleccionado está dentro de la carpeta renombrada actualizamos la ruta
+        internal void CarpetaRenombrada(string rutaVieja, string rutaNueva)
+        {
+            string prefijo = rutaVieja + System.IO.Path.DirectorySeparatorChar;
+            if (ArchivoSeleccionadoRuta != null && ArchivoSeleccionadoRuta.StartsWith(prefijo, StringComparison.OrdinalIgnoreCase))
+                ArchivoSeleccionadoRuta = System.IO.Path.Combine(rutaNueva, ArchivoSeleccionadoRuta.Substring(prefijo.Length));
         }
 
         private void panel32_Click(object sender, EventArgs e)

@@ -61,7 +61,9 @@ namespace LanraTo
         {
             if (listaEscenas.SelectedItem is SceneData escena)
             {
-                await inicio.ProyectoActual.cambiarNombreEscena(escena.Name, textNombre.Text);
+                string raiz = Path.ChangeExtension(inicio.ProyectoActual.getFilePath(), null);
+                if (await inicio.ProyectoActual.cambiarNombreEscena(escena.Name, textNombre.Text))
+                    inicio.CarpetaRenombrada(Path.Combine(raiz, escena.Name), Path.Combine(raiz, textNombre.Text));
                 await Actualizar();
             }
         }

@@ -117,6 +117,28 @@ namespace LanraTo.Tests
                 await Ui.Until(() => !File.Exists(renombrado), "the file deleted");
                 Ui.Post(inicio, "webView2EditorJS", "\"let b = 2;\"");
                 Assert.False(File.Exists(renombrado));
+
+                // A file in a folder keeps taking them once its folder or its scene is renamed.
+                await CarpetaNueva(inicio, rutaXml);
+                Ui.Post(inicio, "webView22", "{\"action\":\"fileClicked\",\"fileName\":\"NuevoArchivo.js\",\"parentChain\":[\"Scene1\",\"NuevaCarpeta\"]}");
+                await Ui.Until(() => scripts.Last().Contains("NuevoArchivo.js"), "the file in the folder in the editor");
+                Ui.Post(inicio, "webView22", "{\"action\":\"renameElement\",\"elementType\":\"folder\",\"oldName\":\"NuevaCarpeta\",\"newName\":\"Enemigos\",\"parentChain\":[\"Scene1\"],\"parentFolderName\":\"Scene1\"}");
+                Ui.Post(inicio, "webView2EditorJS", "\"let c = 3;\"");
+                Assert.Equal("let c = 3;", File.ReadAllText(Path.Combine(Path.GetDirectoryName(archivo), "Enemigos", "NuevoArchivo.js")));
+                Task escenas = Ui.Luego(async () =>
+                {
+                    NewScene ventana = Application.OpenForms.OfType<NewScene>().Single();
+                    await Ui.Until(() => Ui.Field<ListBox>(ventana, "listaEscenas").Items.Count == 1, "the scenes of the project");
+                    Ui.Field<ListBox>(ventana, "listaEscenas").SelectedIndex = 0;
+                    Ui.Field<TextBox>(ventana, "textNombre").Text = "Level1";
+                    Ui.Click(ventana, "renombrar");
+                    await Ui.Until(() => Ui.Field<ComboBox>(inicio, "CB_listadoScenas").Items.Contains("Level1"), "the renamed scene");
+                    ventana.Close();
+                });
+                Ui.Click(inicio, "openToolStripMenuItem");
+                await escenas;
+                Ui.Post(inicio, "webView2EditorJS", "\"let d = 4;\"");
+                Assert.Equal("let d = 4;", File.ReadAllText(Path.Combine(Path.ChangeExtension(rutaXml, null), "Level1", "Enemigos", "NuevoArchivo.js")));
             });
         }
     }
