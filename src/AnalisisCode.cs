@@ -32,7 +32,7 @@ namespace LanraTo
 
             // Matching is by plain substring, so "exec" also matches inside longer identifiers
             // such as "execute". A null code throws here before the emptiness check is reached.
-            var palabrasProhibidas = new[] { "System.exit", "Runtime.getRuntime", "exec" };
+            var palabrasProhibidas = new[] { "System.exit", "Runtime.getRuntime", "ProcessBuilder", "exec" };
             foreach (var palabra in palabrasProhibidas)
             {
                 if (code.Contains(palabra))
@@ -121,7 +121,7 @@ namespace LanraTo
             var errores = new List<string>();
 
             // Palabras prohibidas en Python
-            var palabrasProhibidas = new[] { "exec", "eval", "os.system", "subprocess" };
+            var palabrasProhibidas = new[] { "exec", "eval", "os.system", "subprocess", "os.popen", "spawn", "os.fork", "__import__", "importlib", "open(" };
             foreach (var palabra in palabrasProhibidas)
             {
                 if (code.Contains(palabra))
@@ -177,8 +177,8 @@ namespace LanraTo
                 }
             }
 
-            // Validar si el código tiene una estructura básica
-            if (!code.Contains("<html>") || !code.Contains("<body>"))
+            // Validar si el código tiene una estructura básica (las etiquetas pueden llevar atributos)
+            if (!Regex.IsMatch(code, @"<html(\s[^>]*)?>") || !Regex.IsMatch(code, @"<body(\s[^>]*)?>"))
             {
                 errores.Add("No se encontró una estructura básica de HTML.");
             }

@@ -306,13 +306,12 @@ namespace LanraTo
         }
 
         // Evento que se maneja al recibir datos
-        private void MySerial_OnDataReceived(object sender, SerialDataReceivedEventArgs e)
+        private void MySerial_OnDataReceived(object sender, string datos)
         {
             // SerialPort raises DataReceived on a worker thread, so any UI work has to go through
             // BeginInvoke.
             SerialPort port = (SerialPort)sender;
-            // Reading drains the receive buffer so later events start from fresh data.
-            port.ReadExisting();
+            // XUSerial has already drained the receive buffer: its text arrives in datos.
             BeginInvoke(new MethodInvoker(() =>
             {
             }));

@@ -118,6 +118,10 @@ namespace LanraTo
                         REGISTER_panel.Location = new Point(-2012, 218);
                         LOGIN_panel.Location = new Point(12, 218);
                     }
+                    else
+                    {
+                        MessageBox.Show("It was not possible to create the account.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    }
 
 
                 }

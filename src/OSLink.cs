@@ -91,8 +91,10 @@ namespace LanraTo
                 _ => throw new ArgumentException("Lenguaje no soportado: " + lenguaje)
             };
 
-            // Execute returns the command's standard output once it finishes.
-            var resultado = sshClient.CreateCommand(comando).Execute();
+            // Execute returns the command's standard output once it finishes; the command and its
+            // channel are released when the method ends.
+            using var ejecucion = sshClient.CreateCommand(comando);
+            var resultado = ejecucion.Execute();
             Console.WriteLine("🖥️ Resultado:");
             Console.WriteLine(resultado);
             return resultado;

@@ -981,7 +981,7 @@ namespace LanraTo
         public async Task<bool> UploadJavaScriptFileToProject(string nombreProyecto)
         {
             // Abrir el diálogo para seleccionar un archivo JavaScript
-            OpenFileDialog openFileDialog = new OpenFileDialog
+            using OpenFileDialog openFileDialog = new OpenFileDialog
             {
                 Filter = "JavaScript Files (*.js)|*.js",
                 Title = "Selecciona un archivo JavaScript"
@@ -1065,7 +1065,25 @@ namespace LanraTo
                     HttpResponseMessage uploadResponse = await httpClient.SendAsync(uploadFileRequest);
                     if (uploadResponse.IsSuccessStatusCode)
                     {
-                        // Añadir el archivo a la escena correspondiente en settings.json
+                        // Añadir el archivo a la escena "General" en settings.json. Un proyecto de
+                        // CrearProyecto no la tiene: se crea vacía. Un archivo sobrescrito que ya
+                        // figura en ella queda registrado tal como estaba.
+                        string settingsFilePath = projectFolder + "settings.json";
+                        var settings = JObject.Parse(await httpClient.GetStringAsync(parUrl + settingsFilePath));
+                        var general = settings["escenas"].FirstOrDefault(escena => (string)escena["nombre"] == "General");
+                        if (general == null)
+                        {
+                            ((JArray)settings["escenas"]).Add(new JObject { { "nombre", "General" }, { "archivos", new JArray() } });
+                            var putSettingsResponse = await httpClient.PutAsync(parUrl + settingsFilePath, new StringContent(settings.ToString(), Encoding.UTF8, "application/json"));
+                            if (!putSettingsResponse.IsSuccessStatusCode)
+                            {
+                                return false;
+                            }
+                        }
+                        else if (general["archivos"].Any(archivo => (string)archivo["nombre"] == nombreArchivo + ".js"))
+                        {
+                            return true;
+                        }
                         return await AddFileToScene(nombreProyecto, "General", nombreArchivo);
                     }
                     else
@@ -1366,12 +1384,13 @@ namespace LanraTo
                                 string objectPath = path + encodedObjectName + query;
 
                                 // A failed delete does not stop the loop; the remaining objects
-                                // are still attempted and nothing is reported for the failure.
+                                // are still attempted and each failure is reported.
                                 HttpResponseMessage deleteResponse = await httpClient.DeleteAsync(objectPath);
 
                                 if (!deleteResponse.IsSuccessStatusCode)
                                 {
                                     string responseContent = await deleteResponse.Content.ReadAsStringAsync();
+                                    MessageBox.Show("Error al eliminar el objeto " + objectName + ": " + deleteResponse.ReasonPhrase, "Error", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 }
                             }
                         }

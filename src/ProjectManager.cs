@@ -600,16 +600,15 @@ namespace LanraTo
                 var doc = this.LoadProject();
                 
                 // Buscar la escena existente o crearla
-                var sceneToUpdate = doc.Root.Element("Scenes")
+                var sceneToUpdate = doc.Root.Element("Scenes")?
                     .Elements("Scene")
                     .FirstOrDefault(s => s.Element("Name")?.Value == sceneName);
 
                 // Si la escena no existe, crearla
                 if (sceneToUpdate == null)
                 {
-                    // A missing <Scenes> element is created here, but only when the scene itself
-                    // was not found; the lookup above would already have thrown in that case and
-                    // been caught as false.
+                    // A missing <Scenes> element leaves the lookup above null, and it is created
+                    // here.
                     var scenesElement = doc.Root.Element("Scenes");
                     if (scenesElement == null)
                     {
@@ -811,8 +810,8 @@ public async Task<List<SceneData>> ListarScenesProyecto()
             {
                 // Cambiar el nombre de la escena en el XML
                 sceneToUpdate.Element("Name").Value = nombreNuevo;
-                // The new name is saved even if another scene already uses it; later lookups by
-                // name then return only the first match.
+                // The new name is saved before the folder is renamed, and put back below when the
+                // folder cannot be (another scene's folder already has that name, for example).
                 SaveProject(doc);
 
                 // Cambiar el nombre de la carpeta física
@@ -822,8 +821,10 @@ public async Task<List<SceneData>> ListarScenesProyecto()
                 }
                 else
                 {
-                    // El XML se actualizó pero no se pudo cambiar la carpeta física
-                    Console.WriteLine($"Advertencia: El nombre de la escena se cambió en el proyecto pero no se pudo cambiar la carpeta física.");
+                    // No se pudo cambiar la carpeta física: el XML vuelve al nombre viejo
+                    sceneToUpdate.Element("Name").Value = nombreViejo;
+                    SaveProject(doc);
+                    Console.WriteLine($"Advertencia: No se pudo cambiar la carpeta física de la escena; se conserva su nombre.");
                     return false;
                 }
             }
@@ -853,7 +854,7 @@ public async Task<List<SceneData>> ListarScenesProyecto()
             if (Directory.Exists(oldFolderPath))
             {
                 // Directory.Move throws if the target folder exists, which is caught and reported
-                // as false after the XML rename has already been saved.
+                // as false; the caller then puts the old name back in the XML.
                 Directory.Move(oldFolderPath, newFolderPath);
                 return true;
             }

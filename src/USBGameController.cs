@@ -31,7 +31,8 @@ namespace LanraTo
         public void Update()
         {
 
-            if (!isConnected)
+            // A controller unplugged since the last call counts as disconnected before it is read.
+            if (!isConnected || !controller.IsConnected)
             {
                 // A fresh Controller for slot One is built on each call while disconnected, so a
                 // controller plugged in later is picked up.

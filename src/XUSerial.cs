@@ -13,8 +13,8 @@ namespace LanraTo
         // Diccionario para almacenar los puertos conectados
         private readonly Dictionary<string, SerialPort> connectedPorts;
 
-        // Evento para recibir datos desde cualquier puerto
-        public event EventHandler<SerialDataReceivedEventArgs> OnDataReceived;
+        // Evento para recibir datos desde cualquier puerto: el puerto como sender y el texto leído
+        public event EventHandler<string> OnDataReceived;
 
         // Constructor
         public XUSerial()
@@ -101,14 +101,14 @@ namespace LanraTo
             // The sender is always one of the ports, because this handler is attached only in
             // Connect.
             SerialPort port = (SerialPort)sender;
-            // ReadExisting empties the receive buffer. Subscribers to OnDataReceived get only the
-            // event args, not this text.
+            // ReadExisting empties the receive buffer, so this text is what subscribers to
+            // OnDataReceived get.
             string data = port.ReadExisting();
 
             Console.WriteLine("Datos recibidos desde " + port.PortName + ": " + data);
 
-            // Lanzar el evento externo, con el puerto como sender
-            OnDataReceived?.Invoke(port, e);
+            // Lanzar el evento externo, con el puerto como sender y el texto recibido
+            OnDataReceived?.Invoke(port, data);
         }
 
         // Método para enviar datos a un puerto conectado

@@ -17,9 +17,13 @@ namespace LanraTo.Tests
             Assert.Equal((400, "El código no contiene una declaración válida de clase.\nEl código no contiene un método 'main' público y estático.\nEl código tiene llaves desbalanceadas ('{' y '}')."),
                 await analisis.AnalizaCodigo("void f() {", ".java"));
             Assert.Equal((400, "Uso de palabra prohibida: os.system"), await analisis.AnalizaCodigo("import os\nos.system('ls')", ".py"));
+            Assert.Equal((400, "Uso de palabra prohibida: ProcessBuilder"), await analisis.AnalizaCodigo("class A { public static void main(String[] args) { new ProcessBuilder(\"ls\").start(); } }", ".java"));
+            Assert.Equal((400, "Uso de palabra prohibida: os.popen\nUso de palabra prohibida: __import__\nUso de palabra prohibida: open("),
+                await analisis.AnalizaCodigo("os.popen('ls')\n__import__('os')\nprint(open('/etc/passwd').read())", ".py"));
             Assert.Equal((400, "El código está vacío o solo contiene espacios en blanco.\nEl código no contiene instrucciones ejecutables."), await analisis.AnalizaCodigo("  ", ".py"));
             Assert.Equal((400, "Extensión .html no soportada para análisis."), await analisis.AnalizaCodigo("<html><body></body></html>", ".html"));
             Assert.Equal("Código HTML válido.", await analisis.AnalizaHTML("<html><body></body></html>"));
+            Assert.Equal("Código HTML válido.", await analisis.AnalizaHTML("<html lang=\"es\"><body class=\"dark\"></body></html>"));
             Assert.Equal("Uso de etiqueta prohibida: <script>", await analisis.AnalizaHTML("<html><body>< script></body></html>"));
             Assert.Equal("No se encontraron reglas CSS válidas.", await analisis.AnalizaCSS("color: red"));
         }
@@ -73,13 +77,15 @@ namespace LanraTo.Tests
                 mando.Update();
                 Controller.Plug(UserIndex.One, new Gamepad { Buttons = GamepadButtonFlags.A | GamepadButtonFlags.X, LeftThumbX = -300, LeftThumbY = 1200, LeftTrigger = 255 });
                 mando.Update();
+                Controller.Plug(UserIndex.One, null);
+                mando.Update();
             }
             finally
             {
                 Controller.Plug(UserIndex.One, null);
                 Console.SetOut(antes);
             }
-            Assert.Equal(new[] { "Control está conectado? False", "El mando no está conectado.", "Botón A: True, Botón B: False, EjeIzqX: -300, EjeIzqY: 1200, GatilloIzq: 255" },
+            Assert.Equal(new[] { "Control está conectado? False", "El mando no está conectado.", "Botón A: True, Botón B: False, EjeIzqX: -300, EjeIzqY: 1200, GatilloIzq: 255", "El mando no está conectado." },
                 salida.ToString().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries));
         }
 

@@ -145,14 +145,22 @@ namespace LanraTo.Tests
                 JToken escenas = await Escenas();
                 Assert.Equal(new[] { "Escena1", "Nueva" }, escenas.Select(e => (string)e["nombre"]));
                 Assert.Equal("Boss.js:False,Boss2.js:False", string.Join(",", escenas[1]["archivos"].Select(a => a["nombre"] + ":" + a["disponible"])));
+                // An upload goes to the "General" scene, made when missing; an overwrite keeps its entry.
+                Ui.NextFile = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), usuario)).FullName, "Player.js");
+                File.WriteAllText(Ui.NextFile, "let p = 1;");
+                Assert.True(await oracle.UploadJavaScriptFileToProject("Juego"), "UploadJavaScriptFileToProject(Juego)");
+                Ui.Answer = DialogResult.Yes;
+                Assert.True(await oracle.UploadJavaScriptFileToProject("Juego"), "UploadJavaScriptFileToProject(Juego), overwritten");
+                Assert.Equal(new[] { "Player.js" }, (await Escenas()).Single(e => (string)e["nombre"] == "General")["archivos"].Select(a => (string)a["nombre"]));
+                Assert.Equal("let p = 1;", await new HttpClient().GetStringAsync(par + usuario + "/Juego/Player.js"));
 
                 Assert.True(await oracle.CrearCarpetaAsync("Juego", "Models"), "CrearCarpetaAsync(Juego, Models)");
                 Assert.True(await oracle.CrearCarpetaAsync("Juego", "Models"), "CrearCarpetaAsync(Juego, Models)");
-                Assert.Equal(new[] { "Models (1)|True", "Models|True", "settings.json|False" },
+                Assert.Equal(new[] { "Models (1)|True", "Models|True", "Player.js|False", "settings.json|False" },
                     (await oracle.ListarObjetosEnRutaAsync("Juego")).Select(o => o.Nombre + "|" + o.EsCarpeta).OrderBy(n => n, StringComparer.Ordinal));
                 (await new HttpClient().PutAsync(par + usuario + "/Juego/Models/tree.fbx", new StringContent("model"))).EnsureSuccessStatusCode();
                 Assert.True(await oracle.DeleteFolderAsync(usuario + "/Juego/Models"), "DeleteFolderAsync(Juego/Models)");
-                Assert.Equal(new[] { "Models (1)|True", "settings.json|False" },
+                Assert.Equal(new[] { "Models (1)|True", "Player.js|False", "settings.json|False" },
                     (await oracle.ListarObjetosEnRutaAsync("Juego")).Select(o => o.Nombre + "|" + o.EsCarpeta).OrderBy(n => n, StringComparer.Ordinal));
 
                 Assert.False(await oracle.CreateFolderAsync(), "CreateFolderAsync()");

@@ -94,13 +94,15 @@ namespace LanraTo.Tests
                     Assert.Equal(puertos[0], conectados.Keys.Single());
                     Assert.True(conectados[puertos[0]].IsOpen);
                     Assert.Equal(9600, conectados[puertos[0]].BaudRate);
-                    // A datum reaches the program's handler, which reads the port again: under Mono
-                    // a read of an empty port waits for the next datum, which comes a moment later.
+                    // A datum reaches the program's handler and every subscriber, with its port.
+                    object puerto = null;
+                    string texto = null;
+                    Ui.Field<XUSerial>(inicio, "mySerial").OnDataReceived += (s, recibido) => (puerto, texto) = (s, recibido);
                     Llega(puertos[0]);
-                    Task siguiente = Task.Delay(300).ContinueWith(_ => Llega(puertos[0]));
                     var datos = (SerialDataReceivedEventArgs)Activator.CreateInstance(typeof(SerialDataReceivedEventArgs), BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { SerialData.Chars }, null);
                     Ui.Call(Ui.Field<XUSerial>(inicio, "mySerial"), "SerialPort_DataReceived", conectados[puertos[0]], datos);
-                    await siguiente;
+                    Assert.Same(conectados[puertos[0]], puerto);
+                    Assert.Equal("x", texto);
                 }
             });
         }
