@@ -22,7 +22,7 @@ namespace LanraTo
 		integrity=""sha512-wUYbRPLV5zs6IqvWd88HIqZU/b8TBx+I8LEioQ/UC0t5EMCLApqhIAnUg7EsAzdbhhdgW07TqYDdH3QEXRcPOQ=="" crossorigin=""anonymous"" referrerpolicy=""no-referrer""></script>
 	<script src=""https://cdnjs.cloudflare.com/ajax/libs/chartjs-adapter-date-fns/1.0.1/chartjs-adapter-date-fns.bundle.min.js""
 		integrity=""sha512-3Aam5289k6NQJLT/RiCTcKxe5Y9xiHpn9f8z8qg/wELZvaTaXBPweiRezfHZghaJw/y56/YrU0zAXmMHvGvBNg=="" crossorigin=""anonymous"" referrerpolicy=""no-referrer""></script>
-	<script src=""http://cdn.jsdelivr.net/chartjs-plugin-annotation/0.5.7/chartjs-plugin-annotation.min.js"" defer></script>
+	<script src=""https://cdn.jsdelivr.net/chartjs-plugin-annotation/0.5.7/chartjs-plugin-annotation.min.js"" defer></script>
 	<script src=""https://cdnjs.cloudflare.com/ajax/libs/chart.js-plugin-datalabels/2.2.0/chartjs-plugin-datalabels.min.js""
 		integrity=""sha512-JPcRR8yFa8mmCsfrw4TNte1ZvF1e3+1SdGMslZvmrzDYxS69J7J49vkFL8u6u8PlPJK+H3voElBtUCzaXj+6ig=="" crossorigin=""anonymous"" referrerpolicy=""no-referrer""></script>
 	<script type=""text/javascript""

@@ -60,7 +60,9 @@ namespace LanraTo
             // Send scroll messages to the TreeView when our bar moves
             customScrollBar.ValueChanged += (s, e) =>
             {
-                int pos = customScrollBar.Value;
+                // The bar's value is in pixels and a tree view scrolls in rows, so the position
+                // sent is the row at that height.
+                int pos = customScrollBar.Value / treeView.ItemHeight;
                 // WM_VSCROLL carries the request code in the low word and the position in the high
                 // word, so pos=300 gives 300<<16 | 5. The high word holds only 16 bits of
                 // position.
@@ -79,9 +81,10 @@ namespace LanraTo
         /// </summary>
         private static void UpdateScrollBarMaximum(TreeView treeView, Html5ScrollBar customScrollBar)
         {
-            // Counts every node, including ones under collapsed parents, times ItemHeight. With 50
-            // nodes at 20 pixels and a 400-pixel view, the maximum is 1000-400=600.
-            int totalNodes = treeView.GetNodeCount(true) * treeView.ItemHeight;
+            // Counts the nodes that show (those under collapsed parents do not), times ItemHeight.
+            // With 50 showing nodes at 20 pixels and a 400-pixel view, the maximum is 1000-400=600.
+            int Visibles(TreeNodeCollection nodos) => nodos.Cast<TreeNode>().Sum(nodo => 1 + (nodo.IsExpanded ? Visibles(nodo.Nodes) : 0));
+            int totalNodes = Visibles(treeView.Nodes) * treeView.ItemHeight;
             int clientHeight = treeView.ClientSize.Height;
             // Clamped so content shorter than the view yields a range of zero, never negative.
             int maxScroll = Math.Max(0, totalNodes - clientHeight);

@@ -140,6 +140,7 @@ namespace LanraTo
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -223,10 +224,13 @@ namespace LanraTo
                 }
                 catch (Exception ex)
                 {
-
+                    // A failed move leaves the XML as it was.
+                    MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
 
-                // The XML name changes even when the directory was not moved.
+                // The XML name changes when the directory was moved, and also when there was
+                // nothing to move or the target already existed.
                 folder.Element("Name").Value = msg.newName;
             }
             else if (msg.elementType.ToLower() == "file")
@@ -279,6 +283,9 @@ namespace LanraTo
                 }
                 catch (Exception ex)
                 {
+                    // A failed move leaves the XML as it was.
+                    MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
 
 
@@ -435,7 +442,7 @@ namespace LanraTo
                     </head>
 
 <body style=""width: 100%;height: 100%;min-height: 0px;background: #1f1f1f;"">
-    <div class=""col-md-4 col-xl-9"" style=""padding-right: 3px;padding-left: 0px;padding-top: 0px;border-top-right-radius: 4pxpx;border-top-left-radius: 4px;width: 100%;height: 100%;"">
+    <div class=""col-md-4 col-xl-9"" style=""padding-right: 3px;padding-left: 0px;padding-top: 0px;border-top-right-radius: 4px;border-top-left-radius: 4px;width: 100%;height: 100%;"">
         <div style=""background: #1f1f1f;width: 100%;height: 100%;border-top-left-radius: 4px;border-top-right-radius: 4px;padding-top: 2px;"">
             <div style=""width: 100%;height: 100%;background: var(--bs-body-color);"">
                 <div style=""width: 100%;height: 100%;"">
@@ -664,6 +671,7 @@ namespace LanraTo
             if (isProcessing) return;
 
             isProcessing = true;
+            string rutaAnterior = rutaAssets;
             try
             {
                 System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
@@ -679,6 +687,9 @@ namespace LanraTo
             }
             catch (Exception ex)
             {
+                // The view still shows the folder it showed: the path goes back to it.
+                rutaAssets = rutaAnterior;
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             finally
             {

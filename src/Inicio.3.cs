@@ -56,7 +56,8 @@ namespace LanraTo
         /// Builds a folder name from the current listing. Each folder at listing index i replaces
         /// the proposal with "nombreBase (i)", so the last folder's index wins. The index counts
         /// every entry, files included. For example, a listing of [file, folder, folder] gives "New
-        /// Folder (2)". With no folders, the base name comes back unchanged.
+        /// Folder (2)". With no folders, the base name comes back unchanged. A proposal that a folder
+        /// of the listing already has goes on counting from the listing's size until it is free.
         /// </summary>
         private async Task<string> ObtenerNombreCarpetaUnicoAsync(string ruta, string nombreBase)
         {
@@ -72,6 +73,10 @@ namespace LanraTo
                 {
                     nombrePropuesto = $"{nombreBase} ({i})";
                 }
+            }
+            for (int i = objetos.Count; objetos.Any(o => o.EsCarpeta && o.Nombre == nombrePropuesto); i++)
+            {
+                nombrePropuesto = $"{nombreBase} ({i})";
             }
 
             return nombrePropuesto;
@@ -407,7 +412,7 @@ namespace LanraTo
 <head>
     <meta charset=""utf-8"" />
     <meta name=""viewport"" content=""width=device-width, initial-scale=1.0, shrink-to-fit=no"" />
-    <link rel=""stylesheet"" hreft=""https://code.ionicframework.com/ionicons/2.0.1/css/ionicons.min.css"">
+    <link rel=""stylesheet"" href=""https://code.ionicframework.com/ionicons/2.0.1/css/ionicons.min.css"">
 <!-- Bootstrap CSS -->
         <link href='https://cdn.jsdelivr.net/npm/bootstrap@5.3.0-alpha1/dist/css/bootstrap.min.css' rel='stylesheet' integrity='sha384-...' crossorigin='anonymous'>
         
@@ -432,7 +437,7 @@ namespace LanraTo
 </head>
 
 <body style=""width: 332px;height: 100%;min-height: 0px;background: #1f1f1f;"">
-    <div class=""col-md-4 col-xl-9"" style=""padding-right: 0px;padding-left: 0px;padding-top: 0px;border-top-right-radius: 4pxpx;border-top-left-radius: 4px;width: 100%;height: 100%;"">
+    <div class=""col-md-4 col-xl-9"" style=""padding-right: 0px;padding-left: 0px;padding-top: 0px;border-top-right-radius: 4px;border-top-left-radius: 4px;width: 100%;height: 100%;"">
         <div style=""background: #1f1f1f;width: 100%;height: 100%;border-top-left-radius: 4px;border-top-right-radius: 4px;padding: 0px;padding-top: 0px;"">
             <div style=""width: 100%;height: 100%;background: var(--bs-body-color);"">
                 <div style=""width: 100%;height: 100%;"">
@@ -528,8 +533,8 @@ namespace LanraTo
         const input = document.createElement(""input"");
         input.type = ""text"";
         input.value = oldValue;
-        input.maxlength = 20;
-        input.minlength = 4;
+        input.maxLength = 20;
+        input.minLength = 4;
         input.className = ""shadow-none focus-ring"";
         input.style = ""width: calc(60% - 4px);height: 19.5px;margin-left: 4px;border-width: 0px;border-radius: 4px;"";
 

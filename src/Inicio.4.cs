@@ -156,7 +156,7 @@ namespace LanraTo
                     <body style=""width: 100%;height: 100%;min-height: 0px;background: #1f1f1f;"">
                         
 
-                        <div class=""col-md-4 col-xl-9"" style=""padding-right: 3px;padding-left: 0px;padding-top: 0px;border-top-right-radius: 4pxpx;border-top-left-radius: 4px;width: 100%;height: 100vh;"">
+                        <div class=""col-md-4 col-xl-9"" style=""padding-right: 3px;padding-left: 0px;padding-top: 0px;border-top-right-radius: 4px;border-top-left-radius: 4px;width: 100%;height: 100vh;"">
                             <div style=""background: #1f1f1f;width: 100%;height: 100vh;border-top-left-radius: 4px;border-top-right-radius: 4px;padding-top: 0px;padding-left: 2px;"">
                                 <div class=""d-md-flex align-content-start flex-wrap justify-content-md-start align-items-md-start"" style=""width: 100%;height: 100vh;background: #1f1f1f;padding-left: 4px;padding-top: 8px;"">
                                     <div id=""contenedorObjetos"" class=""row"" style=""width: 100%;margin: 0px;"">
@@ -396,7 +396,7 @@ namespace LanraTo
     }});*/
 
     // Evento para el botón de ir atrás
-    document.getElementById('go-back').addEventListener('click', () => {{
+    document.getElementById('go-back')?.addEventListener('click', () => {{
         var Rlabel = document.getElementById('rutaActualLocal');
         const texto = Rlabel.textContent;
         if( texto.length > 0 ){{
@@ -523,7 +523,7 @@ namespace LanraTo
                     <body style=""width: 100%;height: 100%;min-height: 0px;background: #1f1f1f;"">
                         
 
-                        <div class=""col-md-4 col-xl-9"" style=""padding-right: 3px;padding-left: 0px;padding-top: 0px;border-top-right-radius: 4pxpx;border-top-left-radius: 4px;width: 100%;height: 100vh;"">
+                        <div class=""col-md-4 col-xl-9"" style=""padding-right: 3px;padding-left: 0px;padding-top: 0px;border-top-right-radius: 4px;border-top-left-radius: 4px;width: 100%;height: 100vh;"">
                             <div style=""background: #1f1f1f;width: 100%;height: 100vh;border-top-left-radius: 4px;border-top-right-radius: 4px;padding-top: 0px;padding-left: 2px;"">
                                 <div class=""d-md-flex align-content-start flex-wrap justify-content-md-start align-items-md-start"" style=""width: 100%;height: 100vh;background: #1f1f1f;padding-left: 4px;padding-top: 8px;"">
                                     <div class=""row"" style=""width: 100%;margin: 0px;"">
@@ -600,6 +600,8 @@ namespace LanraTo
 
                 const newValue = input.value.trim() || oldValue;
                 executeOnEnter(oldValue, newValue);
+                // El doble clic envía data-nombre: pasa a ser el nombre nuevo
+                parent.closest('.editable-item').setAttribute('data-nombre', newValue);
 
                 const newLabel = document.createElement('label');
                 newLabel.className = 'editable-label form-label d-md-flex justify-content-md-start align-items-md-center';

@@ -39,7 +39,7 @@ namespace LanraTo
 <head>
     <meta charset=""utf-8"" />
     <meta name=""viewport"" content=""width=device-width, initial-scale=1.0, shrink-to-fit=no"" />
-    <link rel=""stylesheet"" hreft=""https://code.ionicframework.com/ionicons/2.0.1/css/ionicons.min.css"">
+    <link rel=""stylesheet"" href=""https://code.ionicframework.com/ionicons/2.0.1/css/ionicons.min.css"">
 <!-- Bootstrap CSS -->
         <link href='https://cdn.jsdelivr.net/npm/bootstrap@5.3.0-alpha1/dist/css/bootstrap.min.css' rel='stylesheet' integrity='sha384-...' crossorigin='anonymous'>
         
@@ -64,7 +64,7 @@ namespace LanraTo
 </head>
 
 <body style=""width: 297px;height: 100%;min-height: 0px;background: #1f1f1f;"">
-    <div class=""col-md-4 col-xl-9"" style=""padding-right: 3px;padding-left: 0px;padding-top: 0px;border-top-right-radius: 4pxpx;border-top-left-radius: 4px;width: 100%;height: 100vh;"">
+    <div class=""col-md-4 col-xl-9"" style=""padding-right: 3px;padding-left: 0px;padding-top: 0px;border-top-right-radius: 4px;border-top-left-radius: 4px;width: 100%;height: 100vh;"">
         <div style=""background: #1f1f1f;width: 100%;height: 100vh;border-top-left-radius: 4px;border-top-right-radius: 4px;padding-top: 2px;"">
             <div style=""width: 100%;height: 100vh;background: var(--bs-body-color);"">
                 <div style=""width: 100%;height: 100vh;"">

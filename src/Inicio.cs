@@ -400,9 +400,9 @@ namespace LanraTo
             if (webView22.CoreWebView2 != null)
             {
                 webView22.CoreWebView2.Settings.AreDefaultContextMenusEnabled = false;
+                // Suscribirse al evento WebMessageReceived
+                webView22.CoreWebView2.WebMessageReceived += WebView22_WebMessageReceived;
             }
-            // Suscribirse al evento WebMessageReceived
-            webView22.CoreWebView2.WebMessageReceived += WebView22_WebMessageReceived;
             await InitializeTools();
         }
         // ************************************************
@@ -418,8 +418,8 @@ namespace LanraTo
         // ***** ESTA FUNCIÓN PROCESA LO ENVIADO **********
         private async Task ProcesarMensajeJS(string jsonMessage)
         {
-            // Any exception from parsing or from a handler is caught here, so a bad message just
-            // stops that message's processing.
+            // Any exception from parsing or from a handler is caught here: that message's
+            // processing stops and its error is shown.
             try
             {
                 UpdateFileMessage message = JsonConvert.DeserializeObject<UpdateFileMessage>(jsonMessage);
@@ -427,7 +427,7 @@ namespace LanraTo
                 switch (message.action)
                 {
                     case "updateFileLocation":
-                        ActualizarPosicionArchivo(message);
+                        await ActualizarPosicionArchivo(message);
                         break;
                     case "folderClicked":
                         string[] currentParentChain = message.parentChain;
@@ -472,6 +472,7 @@ namespace LanraTo
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
         // Comprueba que la ruta quede dentro de la carpeta indicada
@@ -499,11 +500,12 @@ namespace LanraTo
             XDocument doc = XDocument.Load(xmlPath);
             string nombreBase = Path.GetFileNameWithoutExtension(xmlPath);
             string rutaRaiz = Path.Combine(Path.GetDirectoryName(xmlPath), nombreBase);
-            // This matches the first Class in document order whose trimmed text equals the file
-            // name. If two folders hold a class with the same name, the first one is the one
-            // moved.
+            // The class is the one with this trimmed name under the sent parent chain (its scene,
+            // then its folders), so of two folders holding a class with the same name, the one
+            // dragged is moved.
             XElement claseActual = doc.Descendants("Class")
-                .FirstOrDefault(c => c.Value.Trim() == (msg.fileName));
+                .FirstOrDefault(c => c.Value.Trim() == (msg.fileName) && c.Ancestors().Where(a => a.Name == "Scene" || a.Name == "Folder")
+                    .Reverse().Select(a => a.Element("Name")?.Value.Trim()).SequenceEqual(msg.parentChain));
             if (claseActual == null)
             {
                 return;
@@ -562,9 +564,6 @@ namespace LanraTo
             {
                 clasesHermanas[msg.newIndex].AddBeforeSelf(claseActual);
             }
-            // The manifest is written before the file is moved. When any of the checks below
-            // returns early, the XML already shows the new location.
-            doc.Save(xmlPath);
             // Calcular ruta nueva basada en el nuevoPadre
             List<string> carpetasPadresNuevo = new List<string>();
             XElement nodo = nuevoPadre;
@@ -595,8 +594,10 @@ namespace LanraTo
                 // An existing file at the destination is never overwritten.
                 if (System.IO.File.Exists(rutaNuevaClass))
                 {
-                    // A move inside the same folder lands here too: its new order is in the XML,
-                    // so the page reloads.
+                    // A move inside the same folder lands here too: only its new order is saved in
+                    // the XML. Either way the page reloads.
+                    if (rutaNuevaClass == rutaAnteriorClass)
+                        doc.Save(xmlPath);
                     await sistemaCodigoArchivo.recargaContenido(CB_listadoScenas.Text.ToString());
                     return;
                 }
@@ -604,12 +605,16 @@ namespace LanraTo
                 if (!Directory.Exists(dirNueva))
                     Directory.CreateDirectory(dirNueva);
                 System.IO.File.Move(rutaAnteriorClass, rutaNuevaClass);
+                // The manifest is written only once the file has moved, so a move that returns
+                // early or fails leaves both where they were.
+                doc.Save(xmlPath);
                 // Si el archivo movido es el seleccionado actualizamos la ruta
                 if (string.Equals(ArchivoSeleccionadoRuta, rutaAnteriorClass, StringComparison.OrdinalIgnoreCase))
                     ArchivoSeleccionadoRuta = rutaNuevaClass;
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             try
             {

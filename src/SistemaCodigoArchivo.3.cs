@@ -15,7 +15,7 @@ namespace LanraTo
         /// Not_Show), folders first. The page posts objects, read with WebMessageAsJson:
         /// folderClicked {folderName, folderLevel, parentChain}, fileClicked {fileName,
         /// parentChain}, renameElement {elementType, oldName, newName, parentChain,
-        /// parentFolderName}, updateFileLocation {fileName, newParent, newIndex}, and toggleArchivo
+        /// parentFolderName}, updateFileLocation {fileName, parentChain, newParent, newIndex}, and toggleArchivo
         /// or cerrarArchivo {ruta = Scene/Folder/.../Class}. A folder's parentChain holds its
         /// ancestors only; a file's holds its parent too.
         /// </summary>
@@ -189,7 +189,7 @@ namespace LanraTo
                 const hermanos = Array.from(fila.parentNode.children).filter(h => h.classList.contains('file') && h !== arrastrado);
                 indice = hermanos.indexOf(fila);
             }
-            enviar({ action: 'updateFileLocation', fileName: arrastrado.getAttribute('data-name'), newParent: padre, newIndex: indice });
+            enviar({ action: 'updateFileLocation', fileName: arrastrado.getAttribute('data-name'), parentChain: cadena(arrastrado), newParent: padre, newIndex: indice });
         });
     });
 </script>

@@ -53,7 +53,9 @@ namespace LanraTo
             // is handled.
             this.webView2 = webView ?? throw new ArgumentNullException(nameof(webView));
             this.rutaArchivoProyecto = rutaArchivoProyecto;
-            InitializeAsync();
+            // A failed start of the web view is shown, as Inicio does for its own.
+            InitializeAsync().ContinueWith(inicio => MessageBox.Show("No se pudo inicializar correctamente el WebView2: " + inicio.Exception.InnerException.Message,
+                "Error", MessageBoxButtons.OK, MessageBoxIcon.Error), TaskContinuationOptions.OnlyOnFaulted);
         }
         public async Task InitializeAsync()
         {
@@ -373,7 +375,7 @@ namespace LanraTo
             }
             catch (Exception ex)
             {
-                
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -457,7 +459,7 @@ namespace LanraTo
 
             catch (Exception ex)
             {
-                
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
     }

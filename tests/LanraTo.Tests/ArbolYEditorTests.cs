@@ -39,6 +39,13 @@ namespace LanraTo.Tests
                 Ui.Post(inicio, "webView22", clic);
                 await Ui.Until(() => Escena(rutaXml).Descendants("Folder").Single().Attribute("state").Value == "open", "the folder to open");
 
+                // A rename that cannot move the folder or the file on disk is told and leaves the XML as it was.
+                int avisos = Ui.Messages.Count;
+                Ui.Post(inicio, "webView22", "{\"action\":\"renameElement\",\"elementType\":\"folder\",\"oldName\":\"NuevaCarpeta\",\"newName\":\"Enemies/Boss\",\"parentChain\":[\"Scene1\"],\"parentFolderName\":\"Scene1\"}");
+                Ui.Post(inicio, "webView22", "{\"action\":\"renameElement\",\"elementType\":\"file\",\"oldName\":\"NuevoArchivo.js\",\"newName\":\"Enemies/Boss.js\",\"parentChain\":[\"Scene1\",\"NuevaCarpeta\"],\"parentFolderName\":\"NuevaCarpeta\"}");
+                Assert.Equal(avisos + 2, Ui.Messages.Count);
+                Assert.Equal("NuevaCarpeta", Escena(rutaXml).Descendants("Folder").Single().Element("Name").Value);
+                Assert.Equal("NuevoArchivo.js", Escena(rutaXml).Descendants("Folder").Single().Element("Classes").Element("Class").Value);
                 Ui.Post(inicio, "webView22", "{\"action\":\"renameElement\",\"elementType\":\"folder\",\"oldName\":\"NuevaCarpeta\",\"newName\":\"Enemies\",\"parentChain\":[\"Scene1\"],\"parentFolderName\":\"Scene1\"}");
                 await Ui.Until(() => Directory.Exists(Path.Combine(escena, "Enemies")), "the folder renamed on disk");
                 Assert.Equal("Enemies", Escena(rutaXml).Descendants("Folder").Single().Element("Name").Value);
@@ -59,15 +66,15 @@ namespace LanraTo.Tests
                 string escena = Path.Combine(Path.ChangeExtension(rutaXml, null), "Scene1");
                 await CarpetaNueva(inicio, rutaXml);
 
-                Ui.Post(inicio, "webView22", "{\"action\":\"updateFileLocation\",\"fileName\":\"NuevoArchivo.js\",\"newParent\":\"Scene1\",\"newIndex\":0}");
+                Ui.Post(inicio, "webView22", "{\"action\":\"updateFileLocation\",\"fileName\":\"NuevoArchivo.js\",\"parentChain\":[\"Scene1\",\"NuevaCarpeta\"],\"newParent\":\"Scene1\",\"newIndex\":0}");
                 await Ui.Until(() => File.Exists(Path.Combine(escena, "NuevoArchivo.js")), "the file moved to the scene");
                 Assert.Equal(new[] { "NuevoArchivo.js", "XUMain.js" }, Escena(rutaXml).Element("Classes").Elements("Class").Select(c => c.Value));
                 Assert.False(Directory.Exists(Path.Combine(escena, "NuevaCarpeta")));
-                Ui.Post(inicio, "webView22", "{\"action\":\"updateFileLocation\",\"fileName\":\"XUMain.js\",\"newParent\":\"Scene1\",\"newIndex\":0}");
+                Ui.Post(inicio, "webView22", "{\"action\":\"updateFileLocation\",\"fileName\":\"XUMain.js\",\"parentChain\":[\"Scene1\"],\"newParent\":\"Scene1\",\"newIndex\":0}");
                 Func<string, int> fila = nombre => Ui.Page(inicio, "webView22").IndexOf("data-name='" + nombre + "'");
                 await Ui.Until(() => fila("XUMain.js") < fila("NuevoArchivo.js"), "the new order in the page");
                 Assert.Equal(new[] { "XUMain.js", "NuevoArchivo.js" }, Escena(rutaXml).Element("Classes").Elements("Class").Select(c => c.Value));
-                Ui.Post(inicio, "webView22", "{\"action\":\"updateFileLocation\",\"fileName\":\"XUMain.js\",\"newParent\":\"NuevaCarpeta\",\"newIndex\":-1}");
+                Ui.Post(inicio, "webView22", "{\"action\":\"updateFileLocation\",\"fileName\":\"XUMain.js\",\"parentChain\":[\"Scene1\"],\"newParent\":\"NuevaCarpeta\",\"newIndex\":-1}");
                 await Ui.Until(() => File.Exists(Path.Combine(escena, "NuevaCarpeta", "XUMain.js")), "the file moved into the folder");
                 Assert.Equal("XUMain.js", Escena(rutaXml).Descendants("Folder").Single().Element("Classes").Element("Class").Value);
 
@@ -85,6 +92,19 @@ namespace LanraTo.Tests
                 Ui.Post(inicio, "webView22", borrar);
                 await Ui.Until(() => !Escena(rutaXml).Descendants("Folder").Any(), "the file and its empty folder gone");
                 Assert.False(File.Exists(Path.Combine(escena, "NuevaCarpeta", "XUMain.js")));
+
+                // Of two files with one name the one dragged moves, and none moves onto a file with its name.
+                await CarpetaNueva(inicio, rutaXml);
+                Ui.Click(inicio, "panel32");
+                await Ui.Until(() => File.Exists(Path.Combine(escena, "NuevaCarpeta(2)", "NuevoArchivo.js")), "a second new folder");
+                Ui.Post(inicio, "webView22", "{\"action\":\"cerrarArchivo\",\"ruta\":\"Scene1/NuevoArchivo.js\"}");
+                await Ui.Until(() => !File.Exists(Path.Combine(escena, "NuevoArchivo.js")), "the file at the scene's top deleted");
+                Ui.Post(inicio, "webView22", "{\"action\":\"updateFileLocation\",\"fileName\":\"NuevoArchivo.js\",\"parentChain\":[\"Scene1\",\"NuevaCarpeta(2)\"],\"newParent\":\"Scene1\",\"newIndex\":-1}");
+                await Ui.Until(() => File.Exists(Path.Combine(escena, "NuevoArchivo.js")), "the dragged file at the scene's top");
+                Assert.True(File.Exists(Path.Combine(escena, "NuevaCarpeta", "NuevoArchivo.js")));
+                Ui.Post(inicio, "webView22", "{\"action\":\"updateFileLocation\",\"fileName\":\"NuevoArchivo.js\",\"parentChain\":[\"Scene1\"],\"newParent\":\"NuevaCarpeta\",\"newIndex\":-1}");
+                Assert.Equal(new[] { "NuevoArchivo.js" }, Escena(rutaXml).Element("Classes").Elements("Class").Select(c => c.Value));
+                Assert.True(File.Exists(Path.Combine(escena, "NuevoArchivo.js")));
             });
         }
 

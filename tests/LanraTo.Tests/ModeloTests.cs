@@ -109,21 +109,26 @@ namespace LanraTo.Tests
         [Fact]
         public void Code_file_system_refuses_bad_labels_paths_outside_the_project_and_missing_things()
         {
-            string rutaXml = ProyectoConCarpeta(out string escena);
-            Assert.Throws<ArgumentException>(() => SistemaCodigoArchivo.handleClickShowOff(rutaXml, "S"));
-            Assert.Throws<InvalidOperationException>(() => SistemaCodigoArchivo.handleClickShowOff(rutaXml, "Nope/a.js"));
-            Assert.Throws<InvalidOperationException>(() => SistemaCodigoArchivo.handleClickShowOff(rutaXml, "S/G/a.js"));
-            Assert.Throws<FileNotFoundException>(() => SistemaCodigoArchivo.DeletePhysical(Path.Combine(escena, "nope.js")));
-            Assert.Throws<ArgumentNullException>(() => SistemaCodigoArchivo.CombineFilePaths(" ", "x"));
+            Ui.Run(async () =>
+            {
+                string rutaXml = ProyectoConCarpeta(out string escena);
+                Assert.Throws<ArgumentException>(() => SistemaCodigoArchivo.handleClickShowOff(rutaXml, "S"));
+                Assert.Throws<InvalidOperationException>(() => SistemaCodigoArchivo.handleClickShowOff(rutaXml, "Nope/a.js"));
+                Assert.Throws<InvalidOperationException>(() => SistemaCodigoArchivo.handleClickShowOff(rutaXml, "S/G/a.js"));
+                Assert.Throws<FileNotFoundException>(() => SistemaCodigoArchivo.DeletePhysical(Path.Combine(escena, "nope.js")));
+                Assert.Throws<ArgumentNullException>(() => SistemaCodigoArchivo.CombineFilePaths(" ", "x"));
 
-            string fuera = Path.Combine(Path.GetDirectoryName(rutaXml), "fuera.js");
-            File.WriteAllText(fuera, "");
-            var sistema = new SistemaCodigoArchivo(new WebView2(), rutaXml);
-            sistema.DeleteClass(rutaXml, "../fuera.js");
-            sistema.DeleteClass(rutaXml, "S/..");
-            Assert.True(File.Exists(fuera));
-            Assert.True(File.Exists(Path.Combine(escena, "XUMain.js")));
-            Assert.Throws<DirectoryNotFoundException>(() => sistema.DeleteEmptySubdirectories(Path.Combine(escena, "nope")));
+                string fuera = Path.Combine(Path.GetDirectoryName(rutaXml), "fuera.js");
+                File.WriteAllText(fuera, "");
+                var sistema = new SistemaCodigoArchivo(new WebView2(), rutaXml);
+                sistema.DeleteClass(rutaXml, "../fuera.js");
+                sistema.DeleteClass(rutaXml, "S/..");
+                sistema.DeleteClass(rutaXml, "S/nope.js");
+                Assert.Equal(new[] { "La ruta queda fuera de la carpeta del proyecto: ../fuera.js", "La ruta queda fuera de la carpeta del proyecto: S/..", "Class 'nope.js' no encontrada." }, Ui.Messages);
+                Assert.True(File.Exists(fuera));
+                Assert.True(File.Exists(Path.Combine(escena, "XUMain.js")));
+                Assert.Throws<DirectoryNotFoundException>(() => sistema.DeleteEmptySubdirectories(Path.Combine(escena, "nope")));
+            });
         }
 
         [Fact]

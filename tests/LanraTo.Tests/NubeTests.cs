@@ -116,6 +116,11 @@ namespace LanraTo.Tests
                 await Ui.Until(() => muestra("Models") && !muestra("New Folder"), "the renamed folder");
                 Ui.PostText(inicio, "SIstemaArchivos", new { evento = "open-folder", valor = "Models" });
                 await Ui.Until(() => muestra("New Folder"), "the folder kept inside the renamed one");
+                // A new folder does not take the name of one already there.
+                Ui.PostText(inicio, "SIstemaArchivos", new { evento = "rename", valor = new { oldValue = "New Folder", newValue = "New Folder (0)" } });
+                await Ui.Until(() => muestra("New Folder (0)"), "the folder renamed as a new name would be");
+                Ui.Click(inicio, "panel30");
+                await Ui.Until(() => muestra("New Folder (1)") && muestra("New Folder (0)"), "a new folder beside it");
             });
         }
 
