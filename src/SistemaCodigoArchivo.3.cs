@@ -15,9 +15,9 @@ namespace LanraTo
         /// Not_Show), folders first. The page posts objects, read with WebMessageAsJson:
         /// folderClicked {folderName, folderLevel, parentChain}, fileClicked {fileName,
         /// parentChain}, renameElement {elementType, oldName, newName, parentChain,
-        /// parentFolderName}, updateFileLocation {fileName, parentChain, newParent, newIndex}, and toggleArchivo
-        /// or cerrarArchivo {ruta = Scene/Folder/.../Class}. A folder's parentChain holds its
-        /// ancestors only; a file's holds its parent too.
+        /// parentFolderName}, updateFileLocation {fileName, parentChain, newParent, newIndex}, and
+        /// toggleArchivo or cerrarArchivo {ruta = Scene/Folder/.../Class}. A folder's parentChain
+        /// holds its ancestors only; a file's holds its parent too.
         /// </summary>
         private string GetHtmlContent()
         {
