@@ -107,7 +107,7 @@ namespace LanraTo
         }
 
         // Listing of a folder on this machine (the project's Assets); the extension keeps its dot.
-        public async Task<List<StorageObject>> ListarObjetosEnAssts(string ruta)
+        public async Task<List<StorageObject>> ListarObjetosEnAssets(string ruta)
         {
             var objetos = new List<StorageObject>();
             if (string.IsNullOrEmpty(ruta) || !Directory.Exists(ruta))

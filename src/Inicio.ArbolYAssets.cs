@@ -385,17 +385,17 @@ namespace LanraTo
             Propiedades.CoreWebView2.Settings.AreBrowserAcceleratorKeysEnabled = false;
             Propiedades.CoreWebView2.NavigateToString(GetHerramientasHtml());
             Propiedades.Visible = true;
-            SIstemaArchivos.Visible = false;
+            SistemaArchivos.Visible = false;
 
 
-            await WebView2Manager.InitializeAsync(SIstemaArchivos);
-            SIstemaArchivos.CoreWebView2.Settings.AreDefaultContextMenusEnabled = false;
-            SIstemaArchivos.CoreWebView2.Settings.AreBrowserAcceleratorKeysEnabled = false;
+            await WebView2Manager.InitializeAsync(SistemaArchivos);
+            SistemaArchivos.CoreWebView2.Settings.AreDefaultContextMenusEnabled = false;
+            SistemaArchivos.CoreWebView2.Settings.AreBrowserAcceleratorKeysEnabled = false;
             String html = await GetHerramientasSistemaDeArchivos(ruta);
-            SIstemaArchivos.CoreWebView2.NavigateToString(html);
+            SistemaArchivos.CoreWebView2.NavigateToString(html);
             // Removing the handler before adding it keeps repeated calls from subscribing twice.
-            SIstemaArchivos.CoreWebView2.WebMessageReceived -= SIstemaArchivos_WebMessageReceived;
-            SIstemaArchivos.CoreWebView2.WebMessageReceived += SIstemaArchivos_WebMessageReceived;
+            SistemaArchivos.CoreWebView2.WebMessageReceived -= SistemaArchivos_WebMessageReceived;
+            SistemaArchivos.CoreWebView2.WebMessageReceived += SistemaArchivos_WebMessageReceived;
 
 
             await WebView2Manager.InitializeAsync(SistemaArchivoLocal);
@@ -508,7 +508,7 @@ namespace LanraTo
 
             if (mensaje.Equals("3571"))
             {
-                ManejarRegrescarLocal();
+                ManejarRefrescarLocal();
             }
             else
             {
@@ -544,13 +544,13 @@ namespace LanraTo
                                 if (evento == "borraItem")
                                 {
                                     // valor is the name of the item held down.
-                                    ManegarClickParaBorrarElementoAssetsLocal((string)valor);
+                                    ManejarClickParaBorrarElementoAssetsLocal((string)valor);
                                 }
                                 else
                                 {
                                     // Any message that no branch above matched (quitaSeleccion)
                                     // passes its valor on.
-                                    ManegarClickParaQuitarSeleccionElementoAssetsLocal((string)valor ?? "");
+                                    ManejarClickParaQuitarSeleccionElementoAssetsLocal((string)valor ?? "");
                                 }
                             }
                         }
@@ -559,7 +559,7 @@ namespace LanraTo
             }
         }
 
-        private async void SIstemaArchivos_WebMessageReceived(object sender, CoreWebView2WebMessageReceivedEventArgs e)
+        private async void SistemaArchivos_WebMessageReceived(object sender, CoreWebView2WebMessageReceivedEventArgs e)
         {
             string mensaje = e.TryGetWebMessageAsString();
             // The page posts {evento, valor} as JSON text.
@@ -568,7 +568,7 @@ namespace LanraTo
 
             if (mensaje.Equals("3571") || (evento == "rename" && await _login.RenombrarCarpetaAsync(ruta, (string)datos["valor"]["oldValue"], (string)datos["valor"]["newValue"])))
             {
-                Microsoft.Web.WebView2.Core.CoreWebView2 _coreWebView = SIstemaArchivos.CoreWebView2;
+                Microsoft.Web.WebView2.Core.CoreWebView2 _coreWebView = SistemaArchivos.CoreWebView2;
                 string html = await GetHerramientasSistemaDeArchivos(ruta);
                 _coreWebView.NavigateToString(html);
             }
@@ -645,21 +645,21 @@ namespace LanraTo
 
                 // The panel is refreshed after success and after a failure, so it shows what is
                 // actually on disk.
-                ManejarRegrescarLocal();
+                ManejarRefrescarLocal();
 
             }
             catch (Exception ex)
             {
-                ManejarRegrescarLocal();
+                ManejarRefrescarLocal();
             }
         }
 
-        private async void ManegarClickParaBorrarElementoAssetsLocal(string valor)
+        private async void ManejarClickParaBorrarElementoAssetsLocal(string valor)
         {
             TaskRunner.Text = "DEL:" + valor;
         }
 
-        private async void ManegarClickParaQuitarSeleccionElementoAssetsLocal(string valor)
+        private async void ManejarClickParaQuitarSeleccionElementoAssetsLocal(string valor)
         {
             TaskRunner.Text = valor;
         }
@@ -703,13 +703,13 @@ namespace LanraTo
             System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
             // Remote paths use '/'. ruta is expected to end with '/' before the name is appended.
             ruta = ruta + carpetaNombre + "/";
-            Microsoft.Web.WebView2.Core.CoreWebView2 _coreWebView = SIstemaArchivos.CoreWebView2;
+            Microsoft.Web.WebView2.Core.CoreWebView2 _coreWebView = SistemaArchivos.CoreWebView2;
             string html = await GetHerramientasSistemaDeArchivos(ruta);
             _coreWebView.NavigateToString(html);
             System.Windows.Forms.Cursor.Current = Cursors.Default;
         }
 
-        private async void ManejarRegrescarLocal()
+        private async void ManejarRefrescarLocal()
         {
             System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
             try

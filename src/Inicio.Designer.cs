@@ -48,7 +48,7 @@ namespace LanraTo
             SistemaArchivoLocal = new Microsoft.Web.WebView2.WinForms.WebView2();
             CodeCraft = new Microsoft.Web.WebView2.WinForms.WebView2();
             Propiedades = new Microsoft.Web.WebView2.WinForms.WebView2();
-            SIstemaArchivos = new Microsoft.Web.WebView2.WinForms.WebView2();
+            SistemaArchivos = new Microsoft.Web.WebView2.WinForms.WebView2();
             panel12 = new Panel();
             panel33 = new Panel();
             panel34 = new Panel();
@@ -146,7 +146,7 @@ namespace LanraTo
             ((System.ComponentModel.ISupportInitialize)SistemaArchivoLocal).BeginInit();
             ((System.ComponentModel.ISupportInitialize)CodeCraft).BeginInit();
             ((System.ComponentModel.ISupportInitialize)Propiedades).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)SIstemaArchivos).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)SistemaArchivos).BeginInit();
             panel12.SuspendLayout();
             panel33.SuspendLayout();
             panel26.SuspendLayout();
@@ -557,7 +557,7 @@ namespace LanraTo
             panel15.Controls.Add(SistemaArchivoLocal);
             panel15.Controls.Add(CodeCraft);
             panel15.Controls.Add(Propiedades);
-            panel15.Controls.Add(SIstemaArchivos);
+            panel15.Controls.Add(SistemaArchivos);
             panel15.Location = new Point(49, 40);
             panel15.Margin = new Padding(0, 3, 3, 3);
             panel15.Name = "panel15";
@@ -604,18 +604,18 @@ namespace LanraTo
             Propiedades.TabIndex = 1;
             Propiedades.ZoomFactor = 1D;
             // 
-            // SIstemaArchivos
+            // SistemaArchivos
             // 
-            SIstemaArchivos.AllowExternalDrop = true;
-            SIstemaArchivos.BackColor = Color.FromArgb(31, 31, 31);
-            SIstemaArchivos.CreationProperties = null;
-            SIstemaArchivos.DefaultBackgroundColor = Color.FromArgb(31, 31, 31);
-            SIstemaArchivos.Dock = DockStyle.Fill;
-            SIstemaArchivos.Location = new Point(0, 0);
-            SIstemaArchivos.Name = "SIstemaArchivos";
-            SIstemaArchivos.Size = new Size(389, 289);
-            SIstemaArchivos.TabIndex = 2;
-            SIstemaArchivos.ZoomFactor = 1D;
+            SistemaArchivos.AllowExternalDrop = true;
+            SistemaArchivos.BackColor = Color.FromArgb(31, 31, 31);
+            SistemaArchivos.CreationProperties = null;
+            SistemaArchivos.DefaultBackgroundColor = Color.FromArgb(31, 31, 31);
+            SistemaArchivos.Dock = DockStyle.Fill;
+            SistemaArchivos.Location = new Point(0, 0);
+            SistemaArchivos.Name = "SistemaArchivos";
+            SistemaArchivos.Size = new Size(389, 289);
+            SistemaArchivos.TabIndex = 2;
+            SistemaArchivos.ZoomFactor = 1D;
             // 
             // panel12
             // 
@@ -1345,7 +1345,7 @@ namespace LanraTo
             Text = "LanraTo 1.0.2 (Beta)";
             WindowState = FormWindowState.Maximized;
             FormClosing += Inicio_FormClosing;
-            Load += Form1_Load;
+            Load += Inicio_Load;
             SizeChanged += Inicio_SizeChanged;
             CENTRO.ResumeLayout(false);
             splitContainer1.Panel1.ResumeLayout(false);
@@ -1373,7 +1373,7 @@ namespace LanraTo
             ((System.ComponentModel.ISupportInitialize)SistemaArchivoLocal).EndInit();
             ((System.ComponentModel.ISupportInitialize)CodeCraft).EndInit();
             ((System.ComponentModel.ISupportInitialize)Propiedades).EndInit();
-            ((System.ComponentModel.ISupportInitialize)SIstemaArchivos).EndInit();
+            ((System.ComponentModel.ISupportInitialize)SistemaArchivos).EndInit();
             panel12.ResumeLayout(false);
             panel33.ResumeLayout(false);
             panel26.ResumeLayout(false);

@@ -44,7 +44,7 @@ namespace LanraTo
 
 
             // The page is rebuilt from scratch for the new path rather than updated in place.
-            var core = SIstemaArchivos.CoreWebView2;
+            var core = SistemaArchivos.CoreWebView2;
             string newHtmlContent = await GetHerramientasSistemaDeArchivos(ruta);
 
             core.NavigateToString(newHtmlContent);
@@ -103,7 +103,7 @@ namespace LanraTo
                 if (accept == true)
                 {
                     
-                    var core = SIstemaArchivos.CoreWebView2;
+                    var core = SistemaArchivos.CoreWebView2;
                     string newHtmlContent = await GetHerramientasSistemaDeArchivos(ruta);
 
                     core.NavigateToString(newHtmlContent);
@@ -293,14 +293,14 @@ namespace LanraTo
             string cont = "";
 
             //Por defecto si no se selecciona ninguna una clase aparece XumainJs.
-            string selecionarIntem = $"XUMain.js";
+            string seleccionarItem = $"XUMain.js";
 
             // A selection id needs at least two characters to replace the default. An empty id
             // falls back to XUMain.js, and idSeleccion must not be null because .Length is read
             // directly.
             if (idSeleccion.Length > 1) {
 
-                selecionarIntem = idSeleccion;
+                seleccionarItem = idSeleccion;
             }
 
             // These are declared outside the loop. labelName and eliminar are reassigned in both
@@ -397,7 +397,7 @@ namespace LanraTo
             
 
             // Interpolated verbatim string: every literal CSS or JS brace is doubled, and only
-            // {cont} and {selecionarIntem} are substituted. All messages this page posts are
+            // {cont} and {seleccionarItem} are substituted. All messages this page posts are
             // JSON.stringify results, so they arrive as strings. Their types are selection, click,
             // labelEdit, handleClickShowOff, handleClickShowOn, HandleMoveDown, HandleMoveUp and
             // handleClickDelete.
@@ -494,13 +494,13 @@ namespace LanraTo
         }});
 
         // Seleccionar el elemento con ID específico
-        const initialElement = document.getElementById(""item-{selecionarIntem}"");
+        const initialElement = document.getElementById(""item-{seleccionarItem}"");
 
         if (initialElement) {{
             initialElement.style.backgroundColor = ""#3d67d0""; // Nuevo color
 
             // Enviar mensaje a C# con el identificador de selección inicial
-            const message = JSON.stringify({{ type: ""selection"", className: ""{selecionarIntem}"" }});
+            const message = JSON.stringify({{ type: ""selection"", className: ""{seleccionarItem}"" }});
             window.chrome.webview.postMessage(message);
         }}
     }};

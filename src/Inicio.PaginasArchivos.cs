@@ -91,7 +91,7 @@ namespace LanraTo
                 // Folders always get the folder icon, whatever their extension. For files, the
                 // extension is compared with a leading dot and with case-sensitive ==, so ".JS" or
                 // an unlisted extension gets defaultBase64.
-                var src = objeto.IsFolder ? carpetaBase64 : objeto.FileExtension == ".js" ? jsBase64 : objeto.FileExtension == ".xjs" ? xjsBase64 : objeto.FileExtension == ".fbx" ? fbxBase63 : objeto.FileExtension == ".html" ? html5Base64 : objeto.FileExtension == ".json" ? jsonBase64 : defaultBase64;
+                var src = objeto.IsFolder ? carpetaBase64 : objeto.FileExtension == ".js" ? jsBase64 : objeto.FileExtension == ".xjs" ? xjsBase64 : objeto.FileExtension == ".fbx" ? fbxBase64 : objeto.FileExtension == ".html" ? html5Base64 : objeto.FileExtension == ".json" ? jsonBase64 : defaultBase64;
                 // The name is placed both inside attribute values and as label text. Encoding
                 // keeps quotes and angle brackets from breaking the markup. The script reads
                 // data-nombre back with getAttribute, which returns the decoded name, so the host
@@ -462,7 +462,7 @@ namespace LanraTo
                         // listing, so the keys here are "js", "fbx", "html" and "json". There is
                         // no "xjs" entry, so those files get defaultBase64. The comparison is
                         // case-sensitive.
-                        var src = objeto.IsFolder ? carpetaBase64 : objeto.FileExtension == "js" ? jsBase64 : objeto.FileExtension == "fbx" ? fbxBase63 : objeto.FileExtension == "html" ? html5Base64 : objeto.FileExtension == "json" ? jsonBase64 : defaultBase64;
+                        var src = objeto.IsFolder ? carpetaBase64 : objeto.FileExtension == "js" ? jsBase64 : objeto.FileExtension == "fbx" ? fbxBase64 : objeto.FileExtension == "html" ? html5Base64 : objeto.FileExtension == "json" ? jsonBase64 : defaultBase64;
                         // Encoded for the same reason as in the local page: the name goes into
                         // attributes and label text.
                         string nombreHtml = WebUtility.HtmlEncode(objeto.Name);

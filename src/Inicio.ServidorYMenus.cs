@@ -512,7 +512,7 @@ xuSocket.onmessage = (e) => {{ if (e.data === 'reload') location.reload(); }};
         {
             SistemaArchivoLocal.Visible = true;
             SistemaArchivoLocal.BringToFront();
-            ManejarRegrescarLocal();
+            ManejarRefrescarLocal();
         }
 
         private void panel18_Click(object sender, EventArgs e)
@@ -527,7 +527,7 @@ xuSocket.onmessage = (e) => {{ if (e.data === 'reload') location.reload(); }};
 
         private void panel5_Click(object sender, EventArgs e)
         {
-            ManejarRegrescarLocal();
+            ManejarRefrescarLocal();
         }
 
         // New folders are named "New Folder", then "New Folder (1)", "New Folder (2)" while taken.
@@ -543,7 +543,7 @@ xuSocket.onmessage = (e) => {{ if (e.data === 'reload') location.reload(); }};
                 nombre = $"New Folder ({i})";
             }
             Directory.CreateDirectory(Path.Combine(rutaAssets, nombre));
-            ManejarRegrescarLocal();
+            ManejarRefrescarLocal();
         }
 
         // Importa un archivo a la carpeta abierta; a name already there is not overwritten.
@@ -568,7 +568,7 @@ xuSocket.onmessage = (e) => {{ if (e.data === 'reload') location.reload(); }};
                     MessageBox.Show(ex.Message, "Import asset", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
-            ManejarRegrescarLocal();
+            ManejarRefrescarLocal();
         }
 
         // Guarda en otro lugar el archivo seleccionado (el que TaskRunner tiene tras "DEL:").
@@ -604,7 +604,7 @@ xuSocket.onmessage = (e) => {{ if (e.data === 'reload') location.reload(); }};
             {
                 XUConsole.Text = ex.Message;
             }
-            ManejarRegrescarLocal();
+            ManejarRefrescarLocal();
         }
 
         #endregion
@@ -614,8 +614,8 @@ xuSocket.onmessage = (e) => {{ if (e.data === 'reload') location.reload(); }};
         // Pestaña de la nube: muestra el explorador de la nube.
         private void panel19_Click(object sender, EventArgs e)
         {
-            SIstemaArchivos.Visible = true;
-            SIstemaArchivos.BringToFront();
+            SistemaArchivos.Visible = true;
+            SistemaArchivos.BringToFront();
         }
 
         // Pestaña de ajustes: muestra las propiedades.

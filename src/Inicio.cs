@@ -56,7 +56,7 @@ namespace LanraTo
         private string carpetaBase64 = Base64.GetFolderIcon();
         private string jsBase64 = Base64.GetJSIcon();
         private string xjsBase64 = Base64.GetXJSIcon();
-        private string fbxBase63 = Base64.GetFBXIcon();
+        private string fbxBase64 = Base64.GetFBXIcon();
         private string irAtrasBase64 = Base64.getArrowBackIcon();
         private string defaultBase64 = Base64.getDefaultBaseIcon();
         private string html5Base64 = Base64.getHTML5Icon();
@@ -140,7 +140,7 @@ namespace LanraTo
         private ConcurrentBag<WebSocket> _clients = new ConcurrentBag<WebSocket>();
         private HttpListener listener;
         private CancellationTokenSource cancellationTokenSource;
-        private bool borradoDeArhivoOCarpeta = false;
+        private bool borradoDeArchivoOCarpeta = false;
         private XUSerial mySerial = null;
         private int p28;
         // Objecto biblioteca tienda
@@ -195,7 +195,7 @@ namespace LanraTo
         private ToolStripMenuItem shareProjectToolStripMenuItem;
         private TextBox TaskRunner;
         private Panel panel25;
-        private WebView2 SIstemaArchivos;
+        private WebView2 SistemaArchivos;
         private Panel panel29;
         private Panel panel30;
         private ComboBox CB_listadoScenas;
@@ -319,7 +319,7 @@ namespace LanraTo
 
         #region MENU ARCHIVO, ACERDACADE, SISTEMA Y DIRECTORIO ---------------------------------------------------------------
         // Para cargar ya sea archivos generados en el proceso del Sistema Operativo 
-        private async void Form1_Load(object sender, EventArgs e)
+        private async void Inicio_Load(object sender, EventArgs e)
         {
             this.Text = NombreVersionSoftware;
             await WebView2Manager.InitializeAsync(Propiedades);

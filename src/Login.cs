@@ -224,7 +224,7 @@ namespace LanraTo
             }
         }
 
-        public async Task<bool> crearNuevoProyecti(string nombre)
+        public async Task<bool> crearNuevoProyecto(string nombre)
         {
             var result = await oracle.CrearProyecto(nombre);
             return result;
@@ -281,7 +281,7 @@ namespace LanraTo
         }
         public async Task<List<StorageObject>> ListarObjetosEnRutaAssetsEnLocal(string ruta)
         {
-            return await firebase.ListarObjetosEnAssts(ruta);
+            return await firebase.ListarObjetosEnAssets(ruta);
         }
         public async Task<bool> CrearCarpetaAsync(string ruta, string nuevaCarpeta)
         {
@@ -353,11 +353,11 @@ namespace LanraTo
             }
         }
 
-        public async Task<bool> borraProyecto(string nombre, string idProyect)
+        public async Task<bool> borraProyecto(string nombre, string idProyecto)
         {
             try
             {
-                string url = $"{ConfigurationManager.AppSettings["FirestoreUrl"]}/USERS/{usuarioID}/PROYECTS/{idProyect}";
+                string url = $"{ConfigurationManager.AppSettings["FirestoreUrl"]}/USERS/{usuarioID}/PROYECTS/{idProyecto}";
 
                 HttpRequestMessage requestMessage = new HttpRequestMessage(HttpMethod.Delete, url);
                 requestMessage.Headers.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", tokenID);

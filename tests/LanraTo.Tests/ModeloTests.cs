@@ -54,9 +54,9 @@ namespace LanraTo.Tests
             var proyecto = new ProjectManager(rutaXml);
             await proyecto.AddClassToSceneWithState("S", "XUMain.js", "Show");
             Assert.False(await proyecto.AddClassToSceneWithState("S", "XUMain.js", "Show"));
-            await proyecto.AddClassToSceneX("S", "sin_estado.js");
-            await proyecto.AddClassToSceneX("S", "oculta.js", "Not_Show");
-            await proyecto.AddClassToSceneX("S", "visible.js", state: "Show");
+            await proyecto.AddClassToSceneAsync("S", "sin_estado.js");
+            await proyecto.AddClassToSceneAsync("S", "oculta.js", "Not_Show");
+            await proyecto.AddClassToSceneAsync("S", "visible.js", state: "Show");
             Assert.Equal(new[] { "XUMain.js", "visible.js" }, proyecto.GetClassesBySceneShow("S").Select(c => c.Name));
             Assert.Empty(proyecto.GetClassesBySceneShow("Nope"));
 
@@ -70,7 +70,7 @@ namespace LanraTo.Tests
             Assert.False(await proyecto.cambiarNombreEscena("U", "T"));
             Assert.False(await proyecto.borraEscena("Nope"));
             await Assert.ThrowsAsync<DirectoryNotFoundException>(() => proyecto.CreateUniqueFileAndAddToSceneAsync("Nope", "a", ".js"));
-            await Assert.ThrowsAsync<Exception>(() => proyecto.AddClassToSceneX("Nope", "a.js", "Show"));
+            await Assert.ThrowsAsync<Exception>(() => proyecto.AddClassToSceneAsync("Nope", "a.js", "Show"));
             Assert.Throws<FileNotFoundException>(() => new ProjectManager(rutaXml + ".missing").GetScenes());
         }
 

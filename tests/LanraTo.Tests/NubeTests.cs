@@ -91,8 +91,8 @@ namespace LanraTo.Tests
             File.WriteAllText(Path.Combine(carpeta, "b"), "");
             var firebase = new Firebase("test-key");
             Assert.Equal(new[] { "zeta|True|", "a.JSON|False|.JSON", "b|False|" },
-                (await firebase.ListarObjetosEnAssts(carpeta)).Select(o => o.Name + "|" + o.IsFolder + "|" + o.FileExtension));
-            Assert.Empty(await firebase.ListarObjetosEnAssts(Path.Combine(carpeta, "nope")));
+                (await firebase.ListarObjetosEnAssets(carpeta)).Select(o => o.Name + "|" + o.IsFolder + "|" + o.FileExtension));
+            Assert.Empty(await firebase.ListarObjetosEnAssets(Path.Combine(carpeta, "nope")));
         }
 
         [Fact]
@@ -102,22 +102,22 @@ namespace LanraTo.Tests
             {
                 Inicio inicio = await Sesion.Inicio();
                 Ui.Click(inicio, "panel19");
-                Assert.True(Ui.Field<Control>(inicio, "SIstemaArchivos").Visible);
-                Func<string, bool> muestra = nombre => Ui.Page(inicio, "SIstemaArchivos").Contains("data-nombre=\"" + nombre + "\"");
+                Assert.True(Ui.Field<Control>(inicio, "SistemaArchivos").Visible);
+                Func<string, bool> muestra = nombre => Ui.Page(inicio, "SistemaArchivos").Contains("data-nombre=\"" + nombre + "\"");
                 Ui.Click(inicio, "panel30");
                 await Ui.Until(() => muestra("New Folder"), "the new cloud folder");
-                Ui.PostText(inicio, "SIstemaArchivos", new { evento = "open-folder", valor = "New Folder" });
+                Ui.PostText(inicio, "SistemaArchivos", new { evento = "open-folder", valor = "New Folder" });
                 await Ui.Until(() => Ui.Field<string>(inicio, "ruta") == "New Folder/" && !muestra("New Folder"), "the folder to open");
                 Ui.Click(inicio, "panel30");
                 await Ui.Until(() => muestra("New Folder"), "a folder inside it");
-                Ui.PostText(inicio, "SIstemaArchivos", new { evento = "go-back", valor = "" });
+                Ui.PostText(inicio, "SistemaArchivos", new { evento = "go-back", valor = "" });
                 await Ui.Until(() => Ui.Field<string>(inicio, "ruta") == "", "the way back");
-                Ui.PostText(inicio, "SIstemaArchivos", new { evento = "rename", valor = new { oldValue = "New Folder", newValue = "Models" } });
+                Ui.PostText(inicio, "SistemaArchivos", new { evento = "rename", valor = new { oldValue = "New Folder", newValue = "Models" } });
                 await Ui.Until(() => muestra("Models") && !muestra("New Folder"), "the renamed folder");
-                Ui.PostText(inicio, "SIstemaArchivos", new { evento = "open-folder", valor = "Models" });
+                Ui.PostText(inicio, "SistemaArchivos", new { evento = "open-folder", valor = "Models" });
                 await Ui.Until(() => muestra("New Folder"), "the folder kept inside the renamed one");
                 // A new folder does not take the name of one already there.
-                Ui.PostText(inicio, "SIstemaArchivos", new { evento = "rename", valor = new { oldValue = "New Folder", newValue = "New Folder (0)" } });
+                Ui.PostText(inicio, "SistemaArchivos", new { evento = "rename", valor = new { oldValue = "New Folder", newValue = "New Folder (0)" } });
                 await Ui.Until(() => muestra("New Folder (0)"), "the folder renamed as a new name would be");
                 Ui.Click(inicio, "panel30");
                 await Ui.Until(() => muestra("New Folder (1)") && muestra("New Folder (0)"), "a new folder beside it");

@@ -27,8 +27,8 @@ namespace LanraTo.Tests
                 Assert.IsType<DarkMenuStripRenderer>(ToolStripManager.Renderer);
                 Assert.Equal(Color.FromArgb(33, 37, 41), Ui.Field<MenuStrip>(inicio, "menuStrip1").BackColor);
                 Assert.NotNull(Ui.Field<Panel>(inicio, "panel15").Region);
-                // Form1_Load ran to its end: the tool pages, the editor and the canvas are loaded.
-                foreach (string pagina in new[] { "Propiedades", "CodeCraft", "SIstemaArchivos", "SistemaArchivoLocal" })
+                // Inicio_Load ran to its end: the tool pages, the editor and the canvas are loaded.
+                foreach (string pagina in new[] { "Propiedades", "CodeCraft", "SistemaArchivos", "SistemaArchivoLocal" })
                 {
                     Assert.False(string.IsNullOrEmpty(Ui.Page(inicio, pagina)), pagina);
                 }
