@@ -82,13 +82,13 @@ namespace LanraTo
             openToolStripMenuItem1 = new ToolStripMenuItem();
             closedAccessToolStripMenuItem = new ToolStripMenuItem();
             toolStripSeparator3 = new ToolStripSeparator();
-            settingsToolStripMenuItem = new ToolStripMenuItem();
-            sharingProjectToolStripMenuItem = new ToolStripMenuItem();
+            servicePortToolStripMenuItem = new ToolStripMenuItem();
+            copyWebAddressToolStripMenuItem = new ToolStripMenuItem();
             toolStripSeparator8 = new ToolStripSeparator();
             screenShotToolStripMenuItem = new ToolStripMenuItem();
             fileToolStripMenuItem = new ToolStripMenuItem();
             toolStripMenuItem1 = new ToolStripMenuItem();
-            openToolStripMenuItem = new ToolStripMenuItem();
+            scenesToolStripMenuItem = new ToolStripMenuItem();
             openDirectoryToolStripMenuItem = new ToolStripMenuItem();
             toolStripSeparator4 = new ToolStripSeparator();
             toolStripMenuItem5 = new ToolStripMenuItem();
@@ -100,20 +100,20 @@ namespace LanraTo
             javaScriptjsToolStripMenuItem = new ToolStripMenuItem();
             jSONjsonToolStripMenuItem = new ToolStripMenuItem();
             hTMLhtmlToolStripMenuItem = new ToolStripMenuItem();
-            salirToolStripMenuItem = new ToolStripMenuItem();
+            importProjectToolStripMenuItem = new ToolStripMenuItem();
             toolStripSeparator11 = new ToolStripSeparator();
-            shareProjectToolStripMenuItem = new ToolStripMenuItem();
+            quitToolStripMenuItem = new ToolStripMenuItem();
             editToolStripMenuItem = new ToolStripMenuItem();
             undoToolStripMenuItem = new ToolStripMenuItem();
             redoToolStripMenuItem = new ToolStripMenuItem();
             toolStripSeparator5 = new ToolStripSeparator();
-            undoHistoryToolStripMenuItem = new ToolStripMenuItem();
-            viewToolStripMenuItem = new ToolStripMenuItem();
-            aboutToolStripMenuItem1 = new ToolStripMenuItem();
+            searchToolStripMenuItem = new ToolStripMenuItem();
+            helpToolStripMenuItem = new ToolStripMenuItem();
+            aboutLanraToToolStripMenuItem = new ToolStripMenuItem();
             toolStripMenuItem7 = new ToolStripMenuItem();
             reportABugToolStripMenuItem = new ToolStripMenuItem();
             toolStripSeparator9 = new ToolStripSeparator();
-            aboutToolStripMenuItem = new ToolStripMenuItem();
+            documentationToolStripMenuItem = new ToolStripMenuItem();
             toolStripMenuItem6 = new ToolStripMenuItem();
             toolStripMenuItem4 = new ToolStripMenuItem();
             toolStripSeparator6 = new ToolStripSeparator();
@@ -966,7 +966,7 @@ namespace LanraTo
             menuStrip1.AutoSize = false;
             menuStrip1.Dock = DockStyle.Fill;
             menuStrip1.ImageScalingSize = new Size(20, 20);
-            menuStrip1.Items.AddRange(new ToolStripItem[] { tellaLixToolStripMenuItem, fileToolStripMenuItem, editToolStripMenuItem, viewToolStripMenuItem, Simulation });
+            menuStrip1.Items.AddRange(new ToolStripItem[] { tellaLixToolStripMenuItem, fileToolStripMenuItem, editToolStripMenuItem, helpToolStripMenuItem, Simulation });
             menuStrip1.Location = new Point(0, 0);
             menuStrip1.Name = "menuStrip1";
             menuStrip1.Size = new Size(168, 36);
@@ -976,7 +976,7 @@ namespace LanraTo
             // 
             // tellaLixToolStripMenuItem
             // 
-            tellaLixToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { systemToolStripMenuItem, webServerToolStripMenuItem, sharingProjectToolStripMenuItem, toolStripSeparator8, screenShotToolStripMenuItem });
+            tellaLixToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { systemToolStripMenuItem, webServerToolStripMenuItem, copyWebAddressToolStripMenuItem, toolStripSeparator8, screenShotToolStripMenuItem });
             tellaLixToolStripMenuItem.Image = LanraTo.Properties.Resources.XUEICON;
             tellaLixToolStripMenuItem.Name = "tellaLixToolStripMenuItem";
             tellaLixToolStripMenuItem.Size = new Size(34, 32);
@@ -991,7 +991,7 @@ namespace LanraTo
             // 
             // webServerToolStripMenuItem
             // 
-            webServerToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { openToolStripMenuItem1, closedAccessToolStripMenuItem, toolStripSeparator3, settingsToolStripMenuItem });
+            webServerToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { openToolStripMenuItem1, closedAccessToolStripMenuItem, toolStripSeparator3, servicePortToolStripMenuItem });
             webServerToolStripMenuItem.Name = "webServerToolStripMenuItem";
             webServerToolStripMenuItem.Size = new Size(217, 26);
             webServerToolStripMenuItem.Text = "Web Server";
@@ -1014,18 +1014,18 @@ namespace LanraTo
             toolStripSeparator3.Name = "toolStripSeparator3";
             toolStripSeparator3.Size = new Size(182, 6);
             // 
-            // settingsToolStripMenuItem
+            // servicePortToolStripMenuItem
             // 
-            settingsToolStripMenuItem.Name = "settingsToolStripMenuItem";
-            settingsToolStripMenuItem.Size = new Size(185, 26);
-            settingsToolStripMenuItem.Text = "Service port";
+            servicePortToolStripMenuItem.Name = "servicePortToolStripMenuItem";
+            servicePortToolStripMenuItem.Size = new Size(185, 26);
+            servicePortToolStripMenuItem.Text = "Service port";
             // 
-            // sharingProjectToolStripMenuItem
+            // copyWebAddressToolStripMenuItem
             // 
-            sharingProjectToolStripMenuItem.Name = "sharingProjectToolStripMenuItem";
-            sharingProjectToolStripMenuItem.Size = new Size(217, 26);
-            sharingProjectToolStripMenuItem.Text = "Copy Web Address";
-            sharingProjectToolStripMenuItem.Visible = false;
+            copyWebAddressToolStripMenuItem.Name = "copyWebAddressToolStripMenuItem";
+            copyWebAddressToolStripMenuItem.Size = new Size(217, 26);
+            copyWebAddressToolStripMenuItem.Text = "Copy Web Address";
+            copyWebAddressToolStripMenuItem.Visible = false;
             // 
             // toolStripSeparator8
             // 
@@ -1041,7 +1041,7 @@ namespace LanraTo
             // 
             // fileToolStripMenuItem
             // 
-            fileToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { toolStripMenuItem1, openToolStripMenuItem, openDirectoryToolStripMenuItem, toolStripSeparator4, toolStripMenuItem5, toolStripMenuItem8, toolStripSeparator2, toolStripMenuItem2, salirToolStripMenuItem, toolStripSeparator11, shareProjectToolStripMenuItem });
+            fileToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { toolStripMenuItem1, scenesToolStripMenuItem, openDirectoryToolStripMenuItem, toolStripSeparator4, toolStripMenuItem5, toolStripMenuItem8, toolStripSeparator2, toolStripMenuItem2, importProjectToolStripMenuItem, toolStripSeparator11, quitToolStripMenuItem });
             fileToolStripMenuItem.Name = "fileToolStripMenuItem";
             fileToolStripMenuItem.Size = new Size(46, 32);
             fileToolStripMenuItem.Text = "File";
@@ -1053,12 +1053,12 @@ namespace LanraTo
             toolStripMenuItem1.Text = "Workspace";
             toolStripMenuItem1.Click += toolStripMenuItem1_Click;
             // 
-            // openToolStripMenuItem
+            // scenesToolStripMenuItem
             // 
-            openToolStripMenuItem.Name = "openToolStripMenuItem";
-            openToolStripMenuItem.Size = new Size(183, 26);
-            openToolStripMenuItem.Text = "Scenes";
-            openToolStripMenuItem.Click += openToolStripMenuItem_Click;
+            scenesToolStripMenuItem.Name = "scenesToolStripMenuItem";
+            scenesToolStripMenuItem.Size = new Size(183, 26);
+            scenesToolStripMenuItem.Text = "Scenes";
+            scenesToolStripMenuItem.Click += scenesToolStripMenuItem_Click;
             // 
             // openDirectoryToolStripMenuItem
             // 
@@ -1135,30 +1135,30 @@ namespace LanraTo
             hTMLhtmlToolStripMenuItem.Size = new Size(185, 26);
             hTMLhtmlToolStripMenuItem.Text = "HTML (.html)";
             // 
-            // salirToolStripMenuItem
+            // importProjectToolStripMenuItem
             // 
-            salirToolStripMenuItem.Name = "salirToolStripMenuItem";
-            salirToolStripMenuItem.Size = new Size(183, 26);
-            salirToolStripMenuItem.Text = "Import Projet";
-            salirToolStripMenuItem.Visible = false;
+            importProjectToolStripMenuItem.Name = "importProjectToolStripMenuItem";
+            importProjectToolStripMenuItem.Size = new Size(183, 26);
+            importProjectToolStripMenuItem.Text = "Import Projet";
+            importProjectToolStripMenuItem.Visible = false;
             // 
             // toolStripSeparator11
             // 
             toolStripSeparator11.Name = "toolStripSeparator11";
             toolStripSeparator11.Size = new Size(180, 6);
             // 
-            // shareProjectToolStripMenuItem
+            // quitToolStripMenuItem
             // 
-            shareProjectToolStripMenuItem.Image = LanraTo.Properties.Resources.power_off;
-            shareProjectToolStripMenuItem.Name = "shareProjectToolStripMenuItem";
-            shareProjectToolStripMenuItem.ShortcutKeys = Keys.Control | Keys.Q;
-            shareProjectToolStripMenuItem.Size = new Size(183, 26);
-            shareProjectToolStripMenuItem.Text = "Quit";
-            shareProjectToolStripMenuItem.Click += shareProjectToolStripMenuItem_Click;
+            quitToolStripMenuItem.Image = LanraTo.Properties.Resources.power_off;
+            quitToolStripMenuItem.Name = "quitToolStripMenuItem";
+            quitToolStripMenuItem.ShortcutKeys = Keys.Control | Keys.Q;
+            quitToolStripMenuItem.Size = new Size(183, 26);
+            quitToolStripMenuItem.Text = "Quit";
+            quitToolStripMenuItem.Click += quitToolStripMenuItem_Click;
             // 
             // editToolStripMenuItem
             // 
-            editToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { undoToolStripMenuItem, redoToolStripMenuItem, toolStripSeparator5, undoHistoryToolStripMenuItem });
+            editToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { undoToolStripMenuItem, redoToolStripMenuItem, toolStripSeparator5, searchToolStripMenuItem });
             editToolStripMenuItem.Name = "editToolStripMenuItem";
             editToolStripMenuItem.Size = new Size(49, 32);
             editToolStripMenuItem.Text = "Edit";
@@ -1184,27 +1184,27 @@ namespace LanraTo
             toolStripSeparator5.Name = "toolStripSeparator5";
             toolStripSeparator5.Size = new Size(182, 6);
             // 
-            // undoHistoryToolStripMenuItem
+            // searchToolStripMenuItem
             // 
-            undoHistoryToolStripMenuItem.Name = "undoHistoryToolStripMenuItem";
-            undoHistoryToolStripMenuItem.ShortcutKeys = Keys.Control | Keys.F;
-            undoHistoryToolStripMenuItem.Size = new Size(185, 26);
-            undoHistoryToolStripMenuItem.Text = "Search";
-            undoHistoryToolStripMenuItem.Click += undoHistoryToolStripMenuItem_Click;
+            searchToolStripMenuItem.Name = "searchToolStripMenuItem";
+            searchToolStripMenuItem.ShortcutKeys = Keys.Control | Keys.F;
+            searchToolStripMenuItem.Size = new Size(185, 26);
+            searchToolStripMenuItem.Text = "Search";
+            searchToolStripMenuItem.Click += searchToolStripMenuItem_Click;
             // 
-            // viewToolStripMenuItem
+            // helpToolStripMenuItem
             // 
-            viewToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { aboutToolStripMenuItem1, toolStripMenuItem7, reportABugToolStripMenuItem, toolStripSeparator9, aboutToolStripMenuItem, toolStripMenuItem6, toolStripMenuItem4, toolStripSeparator6 });
-            viewToolStripMenuItem.Name = "viewToolStripMenuItem";
-            viewToolStripMenuItem.Size = new Size(55, 32);
-            viewToolStripMenuItem.Text = "Help";
+            helpToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { aboutLanraToToolStripMenuItem, toolStripMenuItem7, reportABugToolStripMenuItem, toolStripSeparator9, documentationToolStripMenuItem, toolStripMenuItem6, toolStripMenuItem4, toolStripSeparator6 });
+            helpToolStripMenuItem.Name = "helpToolStripMenuItem";
+            helpToolStripMenuItem.Size = new Size(55, 32);
+            helpToolStripMenuItem.Text = "Help";
             // 
-            // aboutToolStripMenuItem1
+            // aboutLanraToToolStripMenuItem
             // 
-            aboutToolStripMenuItem1.Name = "aboutToolStripMenuItem1";
-            aboutToolStripMenuItem1.Size = new Size(248, 26);
-            aboutToolStripMenuItem1.Text = "About LanraTo";
-            aboutToolStripMenuItem1.Click += aboutToolStripMenuItem1_Click;
+            aboutLanraToToolStripMenuItem.Name = "aboutLanraToToolStripMenuItem";
+            aboutLanraToToolStripMenuItem.Size = new Size(248, 26);
+            aboutLanraToToolStripMenuItem.Text = "About LanraTo";
+            aboutLanraToToolStripMenuItem.Click += aboutLanraToToolStripMenuItem_Click;
             // 
             // toolStripMenuItem7
             // 
@@ -1226,12 +1226,12 @@ namespace LanraTo
             toolStripSeparator9.Size = new Size(245, 6);
             toolStripSeparator9.Visible = false;
             // 
-            // aboutToolStripMenuItem
+            // documentationToolStripMenuItem
             // 
-            aboutToolStripMenuItem.Name = "aboutToolStripMenuItem";
-            aboutToolStripMenuItem.Size = new Size(248, 26);
-            aboutToolStripMenuItem.Text = "Documentation";
-            aboutToolStripMenuItem.Click += aboutToolStripMenuItem_Click;
+            documentationToolStripMenuItem.Name = "documentationToolStripMenuItem";
+            documentationToolStripMenuItem.Size = new Size(248, 26);
+            documentationToolStripMenuItem.Text = "Documentation";
+            documentationToolStripMenuItem.Click += documentationToolStripMenuItem_Click;
             // 
             // toolStripMenuItem6
             // 

@@ -404,7 +404,7 @@ xuSocket.onmessage = (e) => {{ if (e.data === 'reload') location.reload(); }};
             newProyect.ShowDialog(this);
         }
 
-        private void openToolStripMenuItem_Click(object sender, EventArgs e)
+        private void scenesToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (projectManager != null)
             {
@@ -419,7 +419,7 @@ xuSocket.onmessage = (e) => {{ if (e.data === 'reload') location.reload(); }};
             panel21_Click(sender, e);
         }
 
-        private void shareProjectToolStripMenuItem_Click(object sender, EventArgs e)
+        private void quitToolStripMenuItem_Click(object sender, EventArgs e)
         {
             _login.CierraPrograma();
         }
@@ -434,17 +434,17 @@ xuSocket.onmessage = (e) => {{ if (e.data === 'reload') location.reload(); }};
             await webView2EditorJS.ExecuteScriptAsync("editor.redo();");
         }
 
-        private async void undoHistoryToolStripMenuItem_Click(object sender, EventArgs e)
+        private async void searchToolStripMenuItem_Click(object sender, EventArgs e)
         {
             await webView2EditorJS.ExecuteScriptAsync("editor.execCommand('find');");
         }
 
-        private void aboutToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void aboutLanraToToolStripMenuItem_Click(object sender, EventArgs e)
         {
             MessageBox.Show(NombreVersionSoftware, "About LanraTo", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
-        private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
+        private void documentationToolStripMenuItem_Click(object sender, EventArgs e)
         {
             try
             {

@@ -124,7 +124,7 @@ namespace LanraTo.Tests
                 Assert.Equal("console.log(6 * 7);\n", File.ReadAllText(archivo));
                 Ui.Click(inicio, "undoToolStripMenuItem");
                 Ui.Click(inicio, "redoToolStripMenuItem");
-                Ui.Click(inicio, "undoHistoryToolStripMenuItem");
+                Ui.Click(inicio, "searchToolStripMenuItem");
                 Assert.Equal(new[] { "editor.undo();", "editor.redo();", "editor.execCommand('find');" }, scripts.Skip(1));
 
                 // The file being edited keeps taking the edits once renamed, and none after it is deleted.
@@ -155,7 +155,7 @@ namespace LanraTo.Tests
                     await Ui.Until(() => Ui.Field<ComboBox>(inicio, "CB_listadoScenas").Items.Contains("Level1"), "the renamed scene");
                     ventana.Close();
                 });
-                Ui.Click(inicio, "openToolStripMenuItem");
+                Ui.Click(inicio, "scenesToolStripMenuItem");
                 await escenas;
                 Ui.Post(inicio, "webView2EditorJS", "\"let d = 4;\"");
                 Assert.Equal("let d = 4;", File.ReadAllText(Path.Combine(Path.ChangeExtension(rutaXml, null), "Level1", "Enemigos", "NuevoArchivo.js")));

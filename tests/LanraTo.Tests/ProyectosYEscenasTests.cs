@@ -47,7 +47,7 @@ namespace LanraTo.Tests
                 Assert.Equal("Alpha", (await Ui.Field<Login>(inicio, "_login").ListarCarpetasProyectos()).Single().Name);
                 Assert.True(inicio.Enabled);
                 Task cerrada = Ui.Luego(() => { Application.OpenForms.OfType<NewScene>().Single().Close(); return Task.CompletedTask; });
-                Ui.Click(inicio, "openToolStripMenuItem");
+                Ui.Click(inicio, "scenesToolStripMenuItem");
                 await cerrada;
             });
         }
@@ -88,7 +88,7 @@ namespace LanraTo.Tests
                     Assert.Equal(new[] { "Scene1", "Boss" }, lista.Items.Cast<SceneData>().Select(e => e.Name));
                     escenas.Close();
                 });
-                Ui.Click(inicio, "openToolStripMenuItem");
+                Ui.Click(inicio, "scenesToolStripMenuItem");
                 await pasos;
                 Assert.Equal(new[] { "Scene1", "Boss" }, combo.Items.Cast<string>());
                 combo.SelectedItem = "Boss";

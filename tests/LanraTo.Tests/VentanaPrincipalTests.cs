@@ -45,11 +45,11 @@ namespace LanraTo.Tests
             {
                 Inicio inicio = await Sesion.Inicio();
                 Ui.Messages.Clear();
-                Ui.Click(inicio, "aboutToolStripMenuItem1");
+                Ui.Click(inicio, "aboutLanraToToolStripMenuItem");
                 await Ui.UntilMessage("LanraTo 1.0.2 (Beta)");
-                List<string> abiertas = await Ui.Abiertas(() => Ui.Click(inicio, "aboutToolStripMenuItem"), "https://studio-portal.example/docs/index.html");
+                List<string> abiertas = await Ui.Abiertas(() => Ui.Click(inicio, "documentationToolStripMenuItem"), "https://studio-portal.example/docs/index.html");
                 Assert.Equal("https://studio-portal.example/docs/index.html", abiertas.Single());
-                Ui.Click(inicio, "shareProjectToolStripMenuItem");
+                Ui.Click(inicio, "quitToolStripMenuItem");
                 await Ui.Until(() => !inicio.Visible, "the program to end");
                 Assert.Null(Ui.Field<HttpListener>(inicio, "_listener"));
             });
