@@ -312,7 +312,7 @@ namespace LanraTo
         {
             // Creates the folder under the last selected folder, at its level, inside the scene
             // picked in the combo box. The new folder also gets a default file.
-            CrearElementoEnXml(UltimaCarpetaSeleccionada, UltimoNivelCarpeta, "NuevaCarpeta", "folder", CB_listadoScenas.Text.ToString());
+            CrearElementoEnXml(UltimaCarpetaSeleccionada, UltimoNivelCarpeta, "NuevaCarpeta", "folder", CB_listadoScenas.Text);
         }
 
         private void Inicio_SizeChanged(object sender, EventArgs e)
@@ -522,9 +522,8 @@ namespace LanraTo
                     if (mensaje.StartsWith("7327"))
                     {
                         MessageBox.Show(mensaje);
-                        Microsoft.Web.WebView2.Core.CoreWebView2 _coreWebView = SistemaArchivoLocal.CoreWebView2;
                         string html = await GetHerramientasSistemaDeArchivosEnLocal(rutaAssets);
-                        _coreWebView.NavigateToString(html);
+                        SistemaArchivoLocal.CoreWebView2.NavigateToString(html);
                     }
                     else
                     {
@@ -568,9 +567,8 @@ namespace LanraTo
 
             if (mensaje.Equals("3571") || (evento == "rename" && await _login.RenombrarCarpetaAsync(ruta, (string)datos["valor"]["oldValue"], (string)datos["valor"]["newValue"])))
             {
-                Microsoft.Web.WebView2.Core.CoreWebView2 _coreWebView = SistemaArchivos.CoreWebView2;
                 string html = await GetHerramientasSistemaDeArchivos(ruta);
-                _coreWebView.NavigateToString(html);
+                SistemaArchivos.CoreWebView2.NavigateToString(html);
             }
             else
             {
@@ -679,11 +677,9 @@ namespace LanraTo
                 // gives "C:\J\Assets\\Tex\", which collapses to "C:\J\Assets\Tex\".
                 // ManejarIrAtrasLocal depends on that trailing separator.
                 rutaAssets = rutaAssets + "\\" + carpetaNombre + "\\";
-                string routeTemporal = rutaAssets.Replace("\\\\", "\\");
                 rutaAssets = rutaAssets.Replace("\\\\", "\\");
-                Microsoft.Web.WebView2.Core.CoreWebView2 _coreWebView = SistemaArchivoLocal.CoreWebView2;
-                string html = await GetHerramientasSistemaDeArchivosEnLocal(routeTemporal);
-                _coreWebView.NavigateToString(html);
+                string html = await GetHerramientasSistemaDeArchivosEnLocal(rutaAssets);
+                SistemaArchivoLocal.CoreWebView2.NavigateToString(html);
             }
             catch (Exception ex)
             {
@@ -703,9 +699,8 @@ namespace LanraTo
             System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
             // Remote paths use '/'. ruta is expected to end with '/' before the name is appended.
             ruta = ruta + carpetaNombre + "/";
-            Microsoft.Web.WebView2.Core.CoreWebView2 _coreWebView = SistemaArchivos.CoreWebView2;
             string html = await GetHerramientasSistemaDeArchivos(ruta);
-            _coreWebView.NavigateToString(html);
+            SistemaArchivos.CoreWebView2.NavigateToString(html);
             System.Windows.Forms.Cursor.Current = Cursors.Default;
         }
 
@@ -719,9 +714,8 @@ namespace LanraTo
                 if (!string.IsNullOrEmpty(rutaAssets))
                 {
                     string routeTemporal = rutaAssets.Replace("\\\\", "\\");
-                    Microsoft.Web.WebView2.Core.CoreWebView2 _coreWebView = SistemaArchivoLocal.CoreWebView2;
                     string html = await GetHerramientasSistemaDeArchivosEnLocal(routeTemporal);
-                    _coreWebView.NavigateToString(html);
+                    SistemaArchivoLocal.CoreWebView2.NavigateToString(html);
                 }
 
             }
@@ -754,9 +748,8 @@ namespace LanraTo
                     // Collapses any run of trailing backslashes into a single one.
                     rutaAssets = System.Text.RegularExpressions.Regex.Replace(rutaAssets, @"\\+$", "\\");
                     string routeTemporal = rutaAssets.Replace("\\\\", "\\");
-                    Microsoft.Web.WebView2.Core.CoreWebView2 _coreWebView = SistemaArchivoLocal.CoreWebView2;
                     string html = await GetHerramientasSistemaDeArchivosEnLocal(routeTemporal);
-                    _coreWebView.NavigateToString(html);
+                    SistemaArchivoLocal.CoreWebView2.NavigateToString(html);
                 }
             }
             System.Windows.Forms.Cursor.Current = Cursors.Default;

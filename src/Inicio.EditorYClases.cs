@@ -44,10 +44,8 @@ namespace LanraTo
 
 
             // The page is rebuilt from scratch for the new path rather than updated in place.
-            var core = SistemaArchivos.CoreWebView2;
             string newHtmlContent = await GetHerramientasSistemaDeArchivos(ruta);
-
-            core.NavigateToString(newHtmlContent);
+            SistemaArchivos.CoreWebView2.NavigateToString(newHtmlContent);
 
             Cursor.Current = Cursors.Default;
         }
@@ -95,18 +93,15 @@ namespace LanraTo
                 // The name is computed before creation from the listing at this moment.
                 string newName = await ObtenerNombreCarpetaUnicoAsync(ruta, "New Folder");
 
-                bool accept = false;
                 // false means nothing was created, so the view is not rebuilt.
-                accept = await _login.CrearCarpetaAsync(ruta, newName);
+                bool accept = await _login.CrearCarpetaAsync(ruta, newName);
 
                 // Recargar los archivos y carpetas de la ruta actual
-                if (accept == true)
+                if (accept)
                 {
                     
-                    var core = SistemaArchivos.CoreWebView2;
                     string newHtmlContent = await GetHerramientasSistemaDeArchivos(ruta);
-
-                    core.NavigateToString(newHtmlContent);
+                    SistemaArchivos.CoreWebView2.NavigateToString(newHtmlContent);
                 }                            
 
                
@@ -293,7 +288,7 @@ namespace LanraTo
             string cont = "";
 
             //Por defecto si no se selecciona ninguna una clase aparece XumainJs.
-            string seleccionarItem = $"XUMain.js";
+            string seleccionarItem = "XUMain.js";
 
             // A selection id needs at least two characters to replace the default. An empty id
             // falls back to XUMain.js, and idSeleccion must not be null because .Length is read

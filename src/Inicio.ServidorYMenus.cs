@@ -392,7 +392,7 @@ xuSocket.onmessage = (e) => {{ if (e.data === 'reload') location.reload(); }};
         {
             // Creates the file under the last selected folder, at its level, inside the scene
             // picked in the combo box.
-            CrearElementoEnXml(UltimaCarpetaSeleccionada, UltimoNivelCarpeta, "NuevoArchivo.js", "file", CB_listadoScenas.Text.ToString());
+            CrearElementoEnXml(UltimaCarpetaSeleccionada, UltimoNivelCarpeta, "NuevoArchivo.js", "file", CB_listadoScenas.Text);
         }
 
         #endregion

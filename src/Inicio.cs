@@ -310,7 +310,6 @@ namespace LanraTo
         {
             // SerialPort raises DataReceived on a worker thread, so any UI work has to go through
             // BeginInvoke.
-            SerialPort port = (SerialPort)sender;
             // XUSerial has already drained the receive buffer: its text arrives in datos.
             BeginInvoke(new MethodInvoker(() =>
             {
@@ -411,8 +410,7 @@ namespace LanraTo
         {
             // The message arrives as JSON text and is parsed into UpdateFileMessage by
             // ProcesarMensajeJS.
-            string message = e.WebMessageAsJson;
-            ProcesarMensajeJS(message);
+            ProcesarMensajeJS(e.WebMessageAsJson);
         }
         // ************************************************
         // ***** ESTA FUNCIÓN PROCESA LO ENVIADO **********
@@ -430,21 +428,16 @@ namespace LanraTo
                         await ActualizarPosicionArchivo(message);
                         break;
                     case "folderClicked":
-                        string[] currentParentChain = message.parentChain;
                         // The last folder clicked is remembered for later operations.
                         UltimaCarpetaSeleccionada = message.folderName;
                         UltimoNivelCarpeta = message.folderLevel;
-                        // folderLevel is converted to text and parsed again, so it must hold an
-                        // integer value.
-                        cambiarEstadoCarpeta(message.folderName.ToString(), int.Parse(message.folderLevel.ToString()));
+                        cambiarEstadoCarpeta(message.folderName, message.folderLevel);
                         break;
                     case "renameElement":
-                        string[] currentParentChainRename = message.parentChain;
                         RenombrarElementoEnXml(message);
                         break;
                     case "fileClicked":
                         // Asignación del archivo seleccionado
-                        string[] currentParentChainFile = message.parentChain;
                         string rutaXml = RUTA_MANAGER;
                         // Ruta de la carpeta raíz (quitando el .xml)
                         string nombreArchivo = Path.GetFileNameWithoutExtension(rutaXml);
@@ -453,7 +446,7 @@ namespace LanraTo
                         string rutaRaiz = Path.Combine(Path.GetDirectoryName(rutaXml), nombreArchivo);
                         // A missing parent chain becomes an empty array, so the file is looked up
                         // directly under the root.
-                        string[] rutaSub = currentParentChainFile?.ToArray() ?? Array.Empty<string>();
+                        string[] rutaSub = message.parentChain ?? Array.Empty<string>();
                         // Unimos todo para tener la ruta final
                         string rutaCompleta = Path.Combine(rutaRaiz, Path.Combine(rutaSub), message.fileName);
                         if (!EstaDentroDeCarpeta(rutaRaiz, rutaCompleta))
@@ -598,7 +591,7 @@ namespace LanraTo
                     // the XML. Either way the page reloads.
                     if (rutaNuevaClass == rutaAnteriorClass)
                         doc.Save(xmlPath);
-                    await sistemaCodigoArchivo.recargaContenido(CB_listadoScenas.Text.ToString());
+                    await sistemaCodigoArchivo.recargaContenido(CB_listadoScenas.Text);
                     return;
                 }
                 string dirNueva = Path.GetDirectoryName(rutaNuevaClass);
@@ -628,7 +621,7 @@ namespace LanraTo
             try
             {
                 // Reloads the view for the scene currently chosen in the combo box.
-                await sistemaCodigoArchivo.recargaContenido(CB_listadoScenas.Text.ToString());
+                await sistemaCodigoArchivo.recargaContenido(CB_listadoScenas.Text);
             }
             catch (Exception ex)
             {
@@ -724,32 +717,30 @@ namespace LanraTo
         {
             // Ruta raíz del nuevo XML
             string nombreBase = Path.GetFileNameWithoutExtension(rutaXml);
-            string rutaCompletaPadre = Path.Combine(Path.Combine(Path.GetDirectoryName(rutaXml), nombreBase), Path.Combine(rutaRelativa.ToArray()));
-            string pathCompleto = rutaCompletaPadre;
+            string pathCompleto = Path.Combine(Path.Combine(Path.GetDirectoryName(rutaXml), nombreBase), Path.Combine(rutaRelativa.ToArray()));
             if (!Directory.Exists(pathCompleto))
             {
                 Directory.CreateDirectory(pathCompleto);
             }
-            string nombreFinal = nombreElemento;
             if (tipoElemento.ToLower() == "folder")
             {
                  // CreateDirectory does nothing if the folder already exists.
-                 Directory.CreateDirectory(Path.Combine(pathCompleto, nombreFinal));
+                 Directory.CreateDirectory(Path.Combine(pathCompleto, nombreElemento));
             }
             else if (tipoElemento.ToLower() == "file")
             {
                 // File.Create truncates an existing file, so nombreElemento should already be
                 // unique, for example from GenerarNombreUnico.
-                using (StreamWriter sw = new StreamWriter(System.IO.File.Create(Path.Combine(pathCompleto, nombreFinal))))
+                using (StreamWriter sw = new StreamWriter(System.IO.File.Create(Path.Combine(pathCompleto, nombreElemento))))
                 {
                     // Puedes crear un contenido vacío o inicial
-                    sw.WriteLine($"// {nombreFinal}");
+                    sw.WriteLine($"// {nombreElemento}");
                 }
             }
             // The view is refreshed only when a scene is selected.
-            if (CB_listadoScenas.Text.ToString() != string.Empty)
+            if (CB_listadoScenas.Text != string.Empty)
             {
-                await sistemaCodigoArchivo.recargaContenido(CB_listadoScenas.Text.ToString());
+                await sistemaCodigoArchivo.recargaContenido(CB_listadoScenas.Text);
             }
         }
         #endregion

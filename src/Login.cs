@@ -226,8 +226,7 @@ namespace LanraTo
 
         public async Task<bool> crearNuevoProyecto(string nombre)
         {
-            var result = await oracle.CrearProyecto(nombre);
-            return result;
+            return await oracle.CrearProyecto(nombre);
         }
         public async Task<bool> AddScene(string nombreProyecto, string nombreEscenaNueva)
         {
@@ -372,7 +371,6 @@ namespace LanraTo
                     }
                     else
                     {
-                        string responseBody = await response.Content.ReadAsStringAsync();
                         return false;
                     }
                 }

@@ -277,7 +277,6 @@ namespace LanraTo
                 }
                 else
                 {
-                    string responseContent = await response.Content.ReadAsStringAsync();
                     MessageBox.Show("Error al listar las carpetas: " + response.ReasonPhrase, "Error", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
@@ -1180,7 +1179,6 @@ namespace LanraTo
                 }
                 else
                 {
-                    string responseContent = await response.Content.ReadAsStringAsync();
                     MessageBox.Show("Error al listar los objetos: " + response.ReasonPhrase, "Error", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
@@ -1250,7 +1248,6 @@ namespace LanraTo
                 }
                 else
                 {
-                    string responseContent = await createResponse.Content.ReadAsStringAsync();
                     return false;
                 }
             }
@@ -1329,7 +1326,6 @@ namespace LanraTo
                         return true;
                     }
 
-                    string responseContent = await deleteResponse.Content.ReadAsStringAsync();
                     return false;
                 }
             }
@@ -1389,7 +1385,6 @@ namespace LanraTo
 
                                 if (!deleteResponse.IsSuccessStatusCode)
                                 {
-                                    string responseContent = await deleteResponse.Content.ReadAsStringAsync();
                                     MessageBox.Show("Error al eliminar el objeto " + objectName + ": " + deleteResponse.ReasonPhrase, "Error", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 }
                             }
@@ -1398,7 +1393,6 @@ namespace LanraTo
                 }
                 else
                 {
-                    string responseContent = await response.Content.ReadAsStringAsync();
                     MessageBox.Show("Error al listar los objetos: " + response.ReasonPhrase, "Error", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
@@ -1446,9 +1440,7 @@ namespace LanraTo
                         // The object name is appended straight after parUrl, so parUrl must end
                         // with '/' for the path to form.
                         var deleteRequest = new HttpRequestMessage(HttpMethod.Delete, parUrl + Uri.EscapeDataString(objectName));
-                        HttpResponseMessage deleteResponse = await httpClient.SendAsync(deleteRequest);
-
-                        bool deleted = deleteResponse.IsSuccessStatusCode;
+                        await httpClient.SendAsync(deleteRequest);
                     }
                     catch (Exception ex)
                     {
@@ -1457,12 +1449,7 @@ namespace LanraTo
 
                 // Después de eliminar todos los objetos, eliminar la carpeta
                 var deleteFolderRequest = new HttpRequestMessage(HttpMethod.Delete, parUrl + Uri.EscapeDataString(folderPrefix));
-                HttpResponseMessage deleteFolderResponse = await httpClient.SendAsync(deleteFolderRequest);
-
-                if (!deleteFolderResponse.IsSuccessStatusCode)
-                {
-                    string statusCode = deleteFolderResponse.StatusCode.ToString();
-                }
+                await httpClient.SendAsync(deleteFolderRequest);
 
                 // Verificar si hay objetos restantes bajo la carpeta después de intentar eliminar,
                 // con una petición nueva: la ya enviada no puede enviarse otra vez

@@ -21,7 +21,7 @@ namespace LanraTo
             {
                 // Any exception from startup or from the login form is shown as a message box
                 // instead of ending the process unhandled.
-                MessageBox.Show("" + ex.Message);
+                MessageBox.Show(ex.Message);
             }
         }
         public static void cierraLogin()

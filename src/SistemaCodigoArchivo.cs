@@ -60,14 +60,12 @@ namespace LanraTo
         public async Task InitializeAsync()
         {
             await webView2.EnsureCoreWebView2Async();
-            string htmlContent = GetHtmlContent();
-            webView2.NavigateToString(htmlContent);
+            webView2.NavigateToString(GetHtmlContent());
             // Each message from the page arrives as serialized JSON. It is expected to carry an
             // "action" and a "ruta".
             webView2.CoreWebView2.WebMessageReceived += mensajeRecibido = (sender, args) =>
             {
-                string jsonMessage = args.WebMessageAsJson;
-               ActualizarXml(jsonMessage);
+                ActualizarXml(args.WebMessageAsJson);
             };
         }
 
@@ -75,8 +73,7 @@ namespace LanraTo
         {
             // The scene is stored before the HTML is rebuilt.
             this.escena = escena;
-            string htmlContent = GetHtmlContent();
-            webView2.NavigateToString(htmlContent);
+            webView2.NavigateToString(GetHtmlContent());
         }
 
         public static void handleClickShowOff(string filePath, string etiqueta)
@@ -85,8 +82,6 @@ namespace LanraTo
             {
                 throw new FileNotFoundException("No se encontró el archivo: " + filePath, filePath);
             }
-            if (!File.Exists(filePath))
-                throw new FileNotFoundException("No se encontró el archivo: " + filePath);
             // Cargar documento
             var doc = XDocument.Load(filePath);
 
@@ -409,7 +404,6 @@ namespace LanraTo
         {
             try
             {
-                using var doc = JsonDocument.Parse(jsonMessage);
                 var jsonObject = JObject.Parse(jsonMessage);
                 if (jsonObject != null)
                 {
