@@ -70,10 +70,9 @@ namespace LanraTo
         private async Task<string> GetHerramientasSistemaDeArchivosEnLocal(string ruta)
         {
 
-            string rutaObjetoActual = ruta;
             // The page lists whatever this call returns, in the same order. An empty result gives
             // a page with only the breadcrumb line.
-            var objetosEnRuta = await _login.ListarObjetosEnRutaAssetsEnLocal(rutaObjetoActual);
+            var objetosEnRuta = await _login.ListarObjetosEnRutaAssetsEnLocal(ruta);
 
 
             // Stays empty when the folder has no entries, so the grid renders with no items.
@@ -436,10 +435,9 @@ namespace LanraTo
             try
             {
 
-                string rutaObjetoActual = ruta;
                 // A null result means the listing could not be loaded. An empty collection is a
                 // normal empty folder.
-                var objetosEnRuta = await _login.ListarObjetosEnRutaBaseFirestore(rutaObjetoActual);
+                var objetosEnRuta = await _login.ListarObjetosEnRutaBaseFirestore(ruta);
 
                 // On null, a restart is requested. Because Application.Exit returns, the method
                 // still goes on and returns a page holding the restart notice.
